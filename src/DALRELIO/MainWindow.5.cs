@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
-using Dual_Lib;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 

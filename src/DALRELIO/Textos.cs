@@ -6,7 +6,6 @@ namespace DALRELIO
 {
 	public partial class Textos : System.Windows.Forms.Form
 	{
-		public static String[] separa;
 
 		private void tBimp1_TextChanged(object sender, System.EventArgs e)
 		{
@@ -512,7 +511,7 @@ namespace DALRELIO
 
 		private void rB1_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(rB1.Checked)
+			if(TitleRadio.Checked)
 			{
 				tBTexto.Focus();
 				tBTexto.Enabled=true;
@@ -771,8 +770,8 @@ namespace DALRELIO
 		{
 			// Font 255 goes together with a name taken from lBtrue; Invalidate makes pictureBox1
 			// repaint using it.
-			cab.font=255;
-			cab.namefont=lBtrue.Text;
+			HeaderInfo.font=255;
+			HeaderInfo.namefont=lBtrue.Text;
 			pictureBox1.Invalidate();
 		}
 

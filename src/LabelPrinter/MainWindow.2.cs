@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using AbcnetDualLib;
 
-namespace LabelPrinter
+namespace DALRELIO
 {
 	public partial class MainWindow : Form
 	{

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-namespace LabelPrinter
+namespace DALRELIO
 {
     public partial class MainWindow : System.Windows.Forms.Form
     {

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
-namespace LabelPrinter
+namespace DALRELIO
 {
 	public partial class MainWindow : Form
 	{
@@ -510,6 +510,7 @@ namespace LabelPrinter
 
 		public struct eFecha
 		{
+			public static readonly eFecha NoDateDDMMYY = new eFecha();
 			public bool seven;
 			public bool variable;
 			public string titulo;
@@ -521,6 +522,7 @@ namespace LabelPrinter
 
 		public struct eConta
 		{
+			public static readonly eConta NoContador = new eConta();
 			public bool creciente;
 			public int inicio;
 			public int longitud;
@@ -533,6 +535,7 @@ namespace LabelPrinter
 
 		public struct eCVar
 		{
+			public static readonly eCVar NoVable = new eCVar();
 			public bool numerico;
 			public bool imptitulo;
 			public string titulo;

@@ -14,7 +14,7 @@ using System.Net.Sockets;
 using System.ComponentModel.Design;
 
 
-namespace LabelPrinter
+namespace DALRELIO
 {
     public partial class MainWindow : Form
     {

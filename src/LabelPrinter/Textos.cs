@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-namespace LabelPrinter
+namespace DALRELIO
 {
     public partial class Textos : Form
     {
@@ -12,7 +12,7 @@ namespace LabelPrinter
         MainWindow.rec_hora hobj;
         MainWindow.cabecera_texto HeaderInfo;
         int bfinal = 4;
-        int dayValue = 0xff;
+        int dia = 0xff;
         int binicial;
         MainWindow.rec_shift sobjaux;
         MainWindow.rec_shift sobjcopia;
@@ -24,7 +24,7 @@ namespace LabelPrinter
         public static string nombreampm;
         bool editando;
         bool inicializa = true;
-        ushort tableIndex;
+        ushort nt;
         string errorMsg;
         string errorDatos;
         public static string[] separa;
@@ -92,7 +92,7 @@ namespace LabelPrinter
         TextBox tBlinaudit;
         Label stnlinaudit;
         RadioButton VariableAuditRadio;
-        VScrollBar ScrollBar;
+        VScrollBar vSB1;
         Label stimprimir;
         TextBox tBimp1;
         Panel panel1;
@@ -124,24 +124,24 @@ namespace LabelPrinter
         CheckBox cBVisible;
         TabPage tFecha;
         TabPage tHora;
-        Button DayFormatButton2;
-        Button DayFormatButton1;
-        Button DaySuffixButton4;
-        Button DaySuffixButton3;
-        Button DaySuffixButton2;
-        Button DaySuffixButton1;
-        Button WeekFormatButton2;
-        Button WeekFormatButton1;
-        Button JulianFormatButton2;
-        Button JulianFormatButton1;
-        Button YearFormatButton4;
-        Button YearFormatButton3;
-        Button YearFormatButton2;
-        Button YearFormatButton1;
-        Button MonthFormatButton4;
-        Button MonthFormatButton3;
-        Button MonthFormatButton2;
-        Button MonthFormatButton1;
+        Button d2;
+        Button d1;
+        Button ds4;
+        Button ds3;
+        Button ds2;
+        Button ds1;
+        Button s2;
+        Button s1;
+        Button j2;
+        Button j1;
+        Button y4;
+        Button y3;
+        Button y2;
+        Button y1;
+        Button m4;
+        Button m3;
+        Button m2;
+        Button m1;
         Label label1;
         Button button3;
         ComboBox cBseparador;
@@ -165,12 +165,12 @@ namespace LabelPrinter
         Label stnfecha;
         Button _ampm;
         Button ampm;
-        Button MinuteButton2;
-        Button MinuteButton1;
-        Button HourFormatButton4;
-        Button HourFormatButton3;
-        Button HourFormatButton2;
-        Button HourFormatButton1;
+        Button min2;
+        Button min1;
+        Button h212;
+        Button h112;
+        Button h224;
+        Button h124;
         TextBox tBnhora;
         Label stnhora;
         ComboBox cBhseparador;
@@ -247,8 +247,8 @@ namespace LabelPrinter
         RadioButton rBspaces;
         RadioButton rBzeros;
         RadioButton rBcut;
-        Button SecondButton2;
-        Button SecondButton1;
+        Button seg2;
+        Button seg1;
         public Textos()
         {
             InitializeComponent();
@@ -330,24 +330,24 @@ namespace LabelPrinter
             errorDatos = rm.GetString("ErrorDatos");
 
 
-            DayFormatButton1.Text = rm.GetString("Fecha1");
-            DayFormatButton2.Text = rm.GetString("Fecha2");
-            DaySuffixButton1.Text = rm.GetString("Fecha3");
-            DaySuffixButton2.Text = rm.GetString("Fecha4");
-            DaySuffixButton3.Text = rm.GetString("Fecha5");
-            DaySuffixButton4.Text = rm.GetString("Fecha6");
-            MonthFormatButton1.Text = rm.GetString("Fecha7");
-            MonthFormatButton2.Text = rm.GetString("Fecha8");
-            MonthFormatButton3.Text = rm.GetString("Fecha9");
-            MonthFormatButton4.Text = rm.GetString("Fecha10");
-            YearFormatButton1.Text = rm.GetString("Fecha11");
-            YearFormatButton2.Text = rm.GetString("Fecha12");
-            YearFormatButton3.Text = rm.GetString("Fecha13");
-            YearFormatButton4.Text = rm.GetString("Fecha14");
-            JulianFormatButton1.Text = rm.GetString("Fecha15");
-            JulianFormatButton2.Text = rm.GetString("Fecha16");
-            WeekFormatButton1.Text = rm.GetString("Fecha17");
-            WeekFormatButton2.Text = rm.GetString("Fecha18");
+            d1.Text = rm.GetString("Fecha1");
+            d2.Text = rm.GetString("Fecha2");
+            ds1.Text = rm.GetString("Fecha3");
+            ds2.Text = rm.GetString("Fecha4");
+            ds3.Text = rm.GetString("Fecha5");
+            ds4.Text = rm.GetString("Fecha6");
+            m1.Text = rm.GetString("Fecha7");
+            m2.Text = rm.GetString("Fecha8");
+            m3.Text = rm.GetString("Fecha9");
+            m4.Text = rm.GetString("Fecha10");
+            y1.Text = rm.GetString("Fecha11");
+            y2.Text = rm.GetString("Fecha12");
+            y3.Text = rm.GetString("Fecha13");
+            y4.Text = rm.GetString("Fecha14");
+            j1.Text = rm.GetString("Fecha15");
+            j2.Text = rm.GetString("Fecha16");
+            s1.Text = rm.GetString("Fecha17");
+            s2.Text = rm.GetString("Fecha18");
             cBseparador.Items.Clear();
             cBhseparador.Items.Clear();
 
@@ -386,16 +386,16 @@ namespace LabelPrinter
             cBmin.Text = rm.GetString("Fecha33");
             cBotra.Text = rm.GetString("Fecha34");
 
-            HourFormatButton1.Text = rm.GetString("Hora1");
-            HourFormatButton2.Text = rm.GetString("Hora2");
-            HourFormatButton3.Text = rm.GetString("Hora3");
-            HourFormatButton4.Text = rm.GetString("Hora4");
-            MinuteButton1.Text = rm.GetString("Hora5");
-            MinuteButton2.Text = rm.GetString("Hora6");
+            h124.Text = rm.GetString("Hora1");
+            h224.Text = rm.GetString("Hora2");
+            h112.Text = rm.GetString("Hora3");
+            h212.Text = rm.GetString("Hora4");
+            min1.Text = rm.GetString("Hora5");
+            min2.Text = rm.GetString("Hora6");
             ampm.Text = rm.GetString("Hora7");
             _ampm.Text = rm.GetString("Hora8");
-            SecondButton1.Text = rm.GetString("Hora10");
-            SecondButton2.Text = rm.GetString("Hora11");
+            seg1.Text = rm.GetString("Hora10");
+            seg2.Text = rm.GetString("Hora11");
             // Kept static so other code can read the localized AM/PM caption after the dialog
             // closes.
             nombreampm = ampm.Text;
@@ -415,8 +415,8 @@ namespace LabelPrinter
         /// </summary>
         void Display_Tabla()
         {
-            // The spinner counts from 1 and tableIndex counts from 0.
-            ntabla.Value = tableIndex + 1;
+            // The spinner counts from 1 and nt counts from 0.
+            ntabla.Value = nt + 1;
 
             for (int j = 0; j < 7; j++)
             {
@@ -425,7 +425,7 @@ namespace LabelPrinter
                     // Each text box in these panels needs a numeric Tag, or int.Parse throws.
                     if ((i is TextBox) && (int.Parse(i.Tag.ToString()) == j))
                     {
-                        ((TextBox)i).Text = MainWindow.tablas[tableIndex].dias[j];
+                        ((TextBox)i).Text = MainWindow.tablas[nt].dias[j];
                     }
                 }
             }
@@ -436,7 +436,7 @@ namespace LabelPrinter
                 {
                     if ((i is TextBox) && (int.Parse(i.Tag.ToString()) == j))
                     {
-                        ((TextBox)i).Text = MainWindow.tablas[tableIndex].meses[j - 7];
+                        ((TextBox)i).Text = MainWindow.tablas[nt].meses[j - 7];
                     }
                 }
             }
@@ -444,7 +444,7 @@ namespace LabelPrinter
         }
 
         /// <summary>
-        /// Writes the edited names back into the shared table at tableIndex using the same tag
+        /// Writes the edited names back into the shared table at nt using the same tag
         /// mapping as Display_Tabla.
         /// </summary>
         void Recupera_datostabla()
@@ -456,7 +456,7 @@ namespace LabelPrinter
                 {
                     if ((i is TextBox) && (int.Parse(i.Tag.ToString()) == j))
                     {
-                        MainWindow.tablas[tableIndex].dias[j] = ((TextBox)i).Text;
+                        MainWindow.tablas[nt].dias[j] = ((TextBox)i).Text;
                     }
                 }
             }
@@ -467,7 +467,7 @@ namespace LabelPrinter
                 {
                     if ((i is TextBox) && (int.Parse(i.Tag.ToString()) == j))
                     {
-                        MainWindow.tablas[tableIndex].meses[j - 7] = ((TextBox)i).Text;
+                        MainWindow.tablas[nt].meses[j - 7] = ((TextBox)i).Text;
                     }
                 }
             }
@@ -828,10 +828,10 @@ namespace LabelPrinter
             }
             if (ndiv.Value > 4)
             {
-                ScrollBar.Enabled = true;
+                vSB1.Enabled = true;
                 // The scroll range covers the shifts beyond the four visible rows; six shifts give
                 // a maximum of 2.
-                ScrollBar.Maximum = (int)ndiv.Value - 4;
+                vSB1.Maximum = (int)ndiv.Value - 4;
             }
             tBnshift.Text = sobj.nshift.ToString();
         }
