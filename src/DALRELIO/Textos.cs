@@ -117,6 +117,258 @@ namespace DALRELIO
 			}
 			else vSB1.Enabled=false;
 		}
+		/// <summary>
+		/// Shows the shift at sobj index indice in screen row fila (0 to 3) and enables the row.
+		/// Writes are suppressed while the spinners are set, and binicial is set so that edits of
+		/// the row go back to indice.
+		/// </summary>
+		void Display_S(int fila, int indice, ushort inicio, ushort final, string datos)
+		{
+			bool escribe=inicializa;
+			inicializa=false;
+			binicial=indice-fila;
+			DomainUpDown[] hi={StartHour1,StartHour2,StartHour3,StartHour4};
+			DomainUpDown[] mi={StartMinute1,StartMinute2,StartMinute3,StartMinute4};
+			DomainUpDown[] hf={EndHour1,EndHour2,EndHour3,EndHour4};
+			DomainUpDown[] mf={EndMinute1,EndMinute2,EndMinute3,EndMinute4};
+			TextBox[] imp={tBimp1,tBimp2,tBimp3,tBimp4};
+			// The lists run downward, so hour h is index 23-h and minute m is index 59-m.
+			hi[fila].SelectedIndex=23-inicio/60;
+			mi[fila].SelectedIndex=59-inicio%60;
+			hf[fila].SelectedIndex=23-final/60;
+			mf[fila].SelectedIndex=59-final%60;
+			imp[fila].Text=datos;
+			hi[fila].Enabled=mi[fila].Enabled=hf[fila].Enabled=mf[fila].Enabled=imp[fila].Enabled=true;
+			inicializa=escribe;
+		}
+
+		/// <summary>
+		/// Clears screen row fila back to 00:00 with no text and disables it. The callers suppress
+		/// writes first.
+		/// </summary>
+		void Desactiva(int fila)
+		{
+			DomainUpDown[] hi={StartHour1,StartHour2,StartHour3,StartHour4};
+			DomainUpDown[] mi={StartMinute1,StartMinute2,StartMinute3,StartMinute4};
+			DomainUpDown[] hf={EndHour1,EndHour2,EndHour3,EndHour4};
+			DomainUpDown[] mf={EndMinute1,EndMinute2,EndMinute3,EndMinute4};
+			TextBox[] imp={tBimp1,tBimp2,tBimp3,tBimp4};
+			hi[fila].SelectedIndex=hf[fila].SelectedIndex=23;
+			mi[fila].SelectedIndex=mf[fila].SelectedIndex=59;
+			imp[fila].Text="";
+			hi[fila].Enabled=mi[fila].Enabled=hf[fila].Enabled=mf[fila].Enabled=imp[fila].Enabled=false;
+		}
+
+		/// <summary>
+		/// Moves the shifts of day d to the front of the table, in their order, followed by the
+		/// other days' shifts, also in their order, so that the rows and the scroll bar can address
+		/// the day's shifts from index 0. sobjaux holds the table as it was.
+		/// </summary>
+		void Traspaso_Semanal(int d)
+		{
+			sobjaux.dias=(int[])sobj.dias.Clone();
+			sobjaux.datos=(string[])sobj.datos.Clone();
+			sobjaux.inicios=(ushort[])sobj.inicios.Clone();
+			sobjaux.finales=(ushort[])sobj.finales.Clone();
+			int j=0;
+			for(int pasada=0;pasada<2;pasada++)
+				for(int i=0;sobjaux.finales[i]!=0;i++)
+					if((sobjaux.dias[i]==d)==(pasada==0))
+					{
+						sobj.dias[j]=sobjaux.dias[i];
+						sobj.datos[j]=sobjaux.datos[i];
+						sobj.inicios[j]=sobjaux.inicios[i];
+						sobj.finales[j]=sobjaux.finales[i];
+						j++;
+					}
+		}
+
+		/// <summary>
+		/// Number of shifts shown for the current day from index 0: every shift of a non-weekly
+		/// table (dia 255), or those of dia, which Traspaso_Semanal put first.
+		/// </summary>
+		int Turnos()
+		{
+			int k=0;
+			while(sobj.finales[k]!=0 && (dia==0xff || sobj.dias[k]==dia)) k++;
+			return k;
+		}
+
+		private void vSB1_ValueChanged(object sender, System.EventArgs e)
+		{
+			binicial=vSB1.Value;
+			int k=Turnos();
+			inicializa=false;
+			for(int fila=0;fila<4;fila++)
+			{
+				int i=binicial+fila;
+				if(i<k) Display_S(fila, i, sobj.inicios[i], sobj.finales[i], sobj.datos[i]);
+				else Desactiva(fila);
+			}
+			inicializa=true;
+		}
+
+		/// <summary>
+		/// Replaces the current day's shifts with ndiv shifts, the first starting at hini:mini and
+		/// each lasting hinter:minter; each one ends a minute before the next starts. The other
+		/// days' shifts are kept after them.
+		/// </summary>
+		private void bAplicar_Click(object sender, System.EventArgs e)
+		{
+			int inicio=(23-hini.SelectedIndex)*60+(59-mini.SelectedIndex);
+			int intervalo=(23-hinter.SelectedIndex)*60+(59-minter.SelectedIndex);
+			if(dia!=0xff) Traspaso_Semanal(dia);
+			int k=Turnos();
+			int m=0;
+			while(sobj.finales[k+m]!=0) m++;
+			int n=(int)ndiv.Value;
+			if(n+m>95) n=95-m;
+			Array.Copy(sobj.dias,k,sobj.dias,n,m);
+			Array.Copy(sobj.datos,k,sobj.datos,n,m);
+			Array.Copy(sobj.inicios,k,sobj.inicios,n,m);
+			Array.Copy(sobj.finales,k,sobj.finales,n,m);
+			for(int i=0;i<n;i++)
+			{
+				sobj.inicios[i]=(ushort)((inicio+i*intervalo)%1440);
+				sobj.finales[i]=(ushort)((inicio+(i+1)*intervalo+1439)%1440);
+				sobj.dias[i]=dia;
+				// A shift that takes the place of one of the day's old shifts keeps its text.
+				if(i>=k) sobj.datos[i]="";
+			}
+			for(int i=n+m;i<96;i++)
+			{
+				sobj.datos[i]="";
+				sobj.inicios[i]=sobj.finales[i]=0;
+			}
+			ndiv.Value=n;
+			vSB1.Enabled=n>4;
+			if(n>4) vSB1.Maximum=n-4;
+			vSB1.Value=0;
+			vSB1_ValueChanged(vSB1, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Reads a number from a box; text that does not parse keeps the value it had.
+		/// </summary>
+		static ushort Valor(string texto, ushort actual)
+		{
+			try 
+			{
+				return UInt16.Parse(texto);
+			}
+			catch { return actual; }
+		}
+
+		/// <summary>
+		/// Ok: the records are copies, so the controls are written back into them here and then
+		/// into the MainWindow record of the class being edited.
+		/// </summary>
+		private void button1_Click(object sender, System.EventArgs e)
+		{
+			if(rBresi.Checked) HeaderInfo.font=(ushort)lBTipo.SelectedIndex;
+			else
+			{
+				HeaderInfo.font=255;
+				HeaderInfo.namefont=lBtrue.Text;
+			}
+			HeaderInfo.altura=Valor(cBAltura.Text,HeaderInfo.altura);
+			HeaderInfo.anchura=Valor(cBAnchura.Text,HeaderInfo.anchura);
+			HeaderInfo.dir=(ushort)(lBDir.SelectedIndex+1);
+			HeaderInfo.rev=(ushort)(cBReverse.Checked ? 1 : 0);
+			HeaderInfo.visible=(ushort)(cBVisible.Checked ? 1 : 0);
+			HeaderInfo.gfont=(ushort)(cBgrafico.Checked ? 1 : 0);
+			switch(tobj.clase)
+			{
+				case 0:
+					tobj.textofijo=tBTexto.Text;
+					break;
+				case 13:
+					// One '\n' ends every line, which is what Setup_Parrafo splits on; blank
+					// lines at the end are dropped.
+					string[] lineas=tBparrafo.Lines;
+					int n=lineas.Length;
+					while(n>0 && lineas[n-1]=="") n--;
+					pobj.textofijo="";
+					for(int i=0;i<n;i++) pobj.textofijo+=lineas[i]+"\n";
+					pobj.interlin=Valor(tBinterlin.Text,pobj.interlin);
+					pobj.alineado=(ushort)(listBox1.SelectedIndex+1);
+					pobj.cab=HeaderInfo;
+					MainWindow.parrafo_obj=pobj;
+					break;
+				case 1:
+				case 2:
+					tobj.textofijo=tBtit.Text;
+					tobj.atri2=(ushort)(imptit.Checked ? 1 : 0);
+					tobj.atri5=Valor(tBncamp2.Text,tobj.atri5);
+					tobj.atri6=(ushort)(numerico.Checked ? 1 : 0);
+					tobj.atri3=Valor(tBlong.Text,tobj.atri3);
+					tobj.atri4=Valor(tBdec.Text,tobj.atri4);
+					break;
+				case 3:
+					tobj.atri1=Valor(tBncamp.Text,tobj.atri1);
+					break;
+				case 4:
+					tobj.atri1=Valor(tBposRS.Text,tobj.atri1);
+					tobj.atri2=Valor(tBlonRS.Text,tobj.atri2);
+					break;
+				case 5:
+					tobj.textofijo=tBtitc.Text;
+					tobj.atri1=(ushort)(creciente.Checked ? 1 : 0);
+					tobj.atri2=(ushort)(imptitc.Checked ? 1 : 0);
+					tobj.atri5=Valor(tBlongc.Text,tobj.atri5);
+					tobj.atri3=Valor(tBsalto.Text,tobj.atri3);
+					tobj.atri4=Valor(tBfrec.Text,tobj.atri4);
+					tobj.atri6=Valor(tBncont.Text,tobj.atri6);
+					if(rBspaces.Checked) tobj.atri7=0;
+					else if(rBcut.Checked) tobj.atri7=1;
+					else if(rBzeros.Checked) tobj.atri7=2;
+					break;
+				case 6:
+					tobj.atri1=Valor(tBlinaudit.Text,tobj.atri1);
+					break;
+				case 7:
+					tobj.atri1=Valor(tBdgen.Text,tobj.atri1);
+					break;
+				case 8:
+				case 9:
+					sobj.nshift=Valor(tBnshift.Text,sobj.nshift);
+					sobj.cab=HeaderInfo;
+					MainWindow.shift_obj=sobj;
+					break;
+				case 11:
+					fobj.nfecha=Valor(tBnfecha.Text,fobj.nfecha);
+					fobj.addD=Valor(tBad.Text,fobj.addD);
+					fobj.addM=Valor(tBam.Text,fobj.addM);
+					fobj.addY=Valor(tBay.Text,fobj.addY);
+					fobj.titulo=tBtitulo.Text;
+					fobj.imptit=cBimptit.Checked;
+					// The Click handlers only ever set these flags, so they are taken from the
+					// boxes as they are now.
+					fobj.variable=cBvar.Checked;
+					fobj.seven=cBsem.Checked;
+					fobj.vhoraria=cBvhor.Checked;
+					if(cBmay.Checked) fobj.tablai=0;
+					else if(cBmin.Checked) fobj.tablai=255;
+					else if(cBotra.Checked) fobj.tablai=(byte)Valor(tBntabla.Text,fobj.tablai);
+					fobj.cab=HeaderInfo;
+					MainWindow.fecha_obj=fobj;
+					break;
+				case 12:
+					hobj.nhora=Valor(tBnhora.Text,hobj.nhora);
+					hobj.cab=HeaderInfo;
+					MainWindow.hora_obj=hobj;
+					break;
+			}
+			// Texts and paragraphs go back through texto_obj too: its clase tells MainWindow
+			// whether a text (0) or a paragraph (13) is to be placed.
+			if(tobj.clase<8 || tobj.clase==13)
+			{
+				tobj.cab=HeaderInfo;
+				MainWindow.texto_obj=tobj;
+			}
+			DialogResult=DialogResult.OK;
+		}
+
 		private void ComponeFecha()
 		{
 			test="";
@@ -513,6 +765,8 @@ namespace DALRELIO
 		{
 			if(TitleRadio.Checked)
 			{
+				// Back from paragraph mode: the new element is a fixed text again.
+				tobj.clase=0;
 				tBTexto.Focus();
 				tBTexto.Enabled=true;
 				tBparrafo.Enabled=false;

@@ -27,7 +27,7 @@ namespace DALRELIO
         ushort nt;
         string errorMsg;
         string errorDatos;
-        public static string[] separa;
+        public static string[] separa = { "", " ", "/", "-", ".", ":" };
         System.ComponentModel.IContainer components;
         TabPage tFijo;
         TabPage tAspecto;
@@ -364,7 +364,7 @@ namespace DALRELIO
             cBhseparador.Items.Add(rm.GetString("Fecha23"));
             cBhseparador.Items.Add(rm.GetString("Fecha24"));
             // Only slots 2 to 5 of the shared separator array take localized captions; slots 0 and
-            // 1 keep whatever MainWindow set. This needs at least six combo items, which the six
+            // 1 keep their initial "" and " ". This needs at least six combo items, which the six
             // adds above supply.
             for (int k = 2; k < 6; k++)
             {
@@ -635,6 +635,12 @@ namespace DALRELIO
             while (!final)
             {
                 bfinal = aux.IndexOf('\n');
+                // A last line without '\n' runs to the end of the text.
+                if (bfinal < 0)
+                {
+                    bfinal = aux.Length;
+                    aux += '\n';
+                }
                 
                 // The loop ends only when no newline is found at position 1 or later and fewer
                 // than two characters remain. Each pass takes the text before the first '\n' as
@@ -651,7 +657,8 @@ namespace DALRELIO
                     ninicial++;
                 }
             }
-            // Unused trailing slots in the array are null and become empty lines in the box.
+            // Only the lines found go into the box; the unused slots are null.
+            System.Array.Resize(ref es, ninicial);
             tBparrafo.Lines = es;
             tBparrafo.Focus();
             tBinterlin.Text = pobj.interlin.ToString();
@@ -800,6 +807,15 @@ namespace DALRELIO
         {
             // Every spinner starts at its last entry (23 hours, 59 minutes) before the stored
             // shifts overwrite the rows in use, so unused rows keep that value.
+            // Writes are suppressed while the rows are reset, or the reset would store 00:00 in
+            // the first four shifts.
+            inicializa = false;
+            // The table's arrays are worked on as copies, so that Cancel leaves the record as it
+            // was; the Ok handler writes them back with the record.
+            sobj.dias = (int[])sobj.dias.Clone();
+            sobj.datos = (string[])sobj.datos.Clone();
+            sobj.inicios = (ushort[])sobj.inicios.Clone();
+            sobj.finales = (ushort[])sobj.finales.Clone();
             hini.SelectedIndex = 23;
             hinter.SelectedIndex = 23;
             mini.SelectedIndex = 59;
@@ -808,6 +824,7 @@ namespace DALRELIO
             EndHour1.SelectedIndex = EndHour2.SelectedIndex = EndHour3.SelectedIndex = EndHour4.SelectedIndex = 23;
             StartMinute1.SelectedIndex = StartMinute2.SelectedIndex = StartMinute3.SelectedIndex = StartMinute4.SelectedIndex = 59;
             EndMinute1.SelectedIndex = EndMinute2.SelectedIndex = EndMinute3.SelectedIndex = EndMinute4.SelectedIndex = 59;
+            inicializa = true;
             lBdias.Enabled = false;
             // A zero first end value means no shifts are stored, and ndiv keeps its designer
             // value.
@@ -834,6 +851,75 @@ namespace DALRELIO
                 vSB1.Maximum = (int)ndiv.Value - 4;
             }
             tBnshift.Text = sobj.nshift.ToString();
+        }
+
+        /// <summary>
+        /// The weekly shift code: the table is loaded as for a daily one, then the day list is
+        /// enabled and Sunday is selected, which shows that day's shifts.
+        /// </summary>
+        void Prepara_ShiftCodeS()
+        {
+            Prepara_ShiftCode();
+            lBdias.Enabled = true;
+            lBdias.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Loads the date record. The stored format is replayed through b_Click, which disables
+        /// the groups already used and builds the preview from the button captions.
+        /// </summary>
+        void Prepara_Fecha()
+        {
+            tBnfecha.Text = fobj.nfecha.ToString();
+            tBad.Text = fobj.addD.ToString();
+            tBam.Text = fobj.addM.ToString();
+            tBay.Text = fobj.addY.ToString();
+            tBtitulo.Text = fobj.titulo;
+            cBimptit.Checked = fobj.imptit;
+            tBtitulo.Enabled = cBimptit.Enabled = fobj.variable;
+            cBvar.Checked = fobj.variable;
+            cBsem.Checked = fobj.seven;
+            cBvhor.Checked = fobj.vhoraria;
+            if (fobj.tablai == 0)
+                cBmay.Checked = true;
+            else if (fobj.tablai == 255)
+                cBmin.Checked = true;
+            else
+            {
+                cBotra.Checked = true;
+                tBntabla.Enabled = true;
+                tBntabla.Text = fobj.tablai.ToString();
+            }
+            // Button order is the field code, as in the buttons' Tags.
+            Button[] bf = { d1, d2, ds1, ds2, ds3, ds4, m1, m2, m3, m4, y1, y2, y3, y4, j1, j2, s1, s2 };
+            displayfecha = new string[bf.Length];
+            for (int i = 0; i < bf.Length; i++)
+                displayfecha[i] = bf[i].Text;
+            solouno = new byte[7];
+            // Worked on as a copy, so that Cancel leaves the record as it was.
+            fobj.contenido = (byte[])fobj.contenido.Clone();
+            ncampos = 0;
+            cBseparador.SelectedIndex = fobj.separador;
+            while (ncampos < 20 && fobj.contenido[ncampos] != 255)
+                b_Click(bf[fobj.contenido[ncampos]], EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Loads the time record in the same way as Prepara_Fecha, through h_Click.
+        /// </summary>
+        void Prepara_Hora()
+        {
+            tBnhora.Text = hobj.nhora.ToString();
+            Button[] bh = { h124, h224, h112, h212, min1, min2, seg1, seg2, ampm, _ampm };
+            displayhora = new string[bh.Length];
+            for (int i = 0; i < bh.Length; i++)
+                displayhora[i] = bh[i].Text;
+            solouno = new byte[5];
+            hobj.contenido = (byte[])hobj.contenido.Clone();
+            ncampos = 0;
+            cBhseparador.SelectedIndex = hobj.separador;
+            while (ncampos < 10 && hobj.contenido[ncampos] != 255)
+                h_Click(bh[hobj.contenido[ncampos]], EventArgs.Empty);
         }
     }
 }
