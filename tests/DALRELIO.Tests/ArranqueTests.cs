@@ -10,5 +10,24 @@ namespace DALRELIO.Tests
 		{
 			Assert.False(MainWindow.Inicializa_LlaveSentinel());
 		}
+
+		[Fact]
+		public void LaVentanaAbreConSusTextos()
+		{
+			MainWindow w = Ventana.Abre();
+			try
+			{
+				// LeeTablaTitulos fills the menus and the tool tips from the language set.
+				MenuStrip menu = Ventana.Campo<MenuStrip>(w, "mainMenu");
+				Assert.Equal("File", menu.Items[0].Text);
+				Assert.False(string.IsNullOrEmpty(Ventana.Campo<ToolStripButton>(w, "selectB").ToolTipText));
+				// The three resident fonts give two families, as Draw expects.
+				Assert.Equal(2, MainWindow.PrivateFonts.Families.Length);
+			}
+			finally
+			{
+				w.Close();
+			}
+		}
 	}
 }
