@@ -7,12 +7,11 @@ using Xunit;
 namespace DALRELIO.Tests
 {
 	// The Textos dialog, opened modally as MainWindow opens it and driven from a timer.
-	[Collection("Ventanas")]
 	public class TextosTests
 	{
 		static T C<T>(Textos t, string nombre)
 		{
-			return (T)typeof(Textos).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(t);
+			return Ventana.Campo<T>(t, nombre);
 		}
 
 		// A click as the user makes it: a check box toggles itself, then Click is raised.
