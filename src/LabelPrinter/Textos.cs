@@ -805,8 +805,6 @@ namespace DALRELIO
         /// </summary>
         void Prepara_ShiftCode()
         {
-            // Every spinner starts at its last entry (23 hours, 59 minutes) before the stored
-            // shifts overwrite the rows in use, so unused rows keep that value.
             // Writes are suppressed while the rows are reset, or the reset would store 00:00 in
             // the first four shifts.
             inicializa = false;
@@ -816,6 +814,8 @@ namespace DALRELIO
             sobj.datos = (string[])sobj.datos.Clone();
             sobj.inicios = (ushort[])sobj.inicios.Clone();
             sobj.finales = (ushort[])sobj.finales.Clone();
+            // Every spinner starts at its last entry (23 hours, 59 minutes) before the stored
+            // shifts overwrite the rows in use, so unused rows keep that value.
             hini.SelectedIndex = 23;
             hinter.SelectedIndex = 23;
             mini.SelectedIndex = 59;
