@@ -13,7 +13,13 @@ namespace DALRELIO
 		{
 			switch (idioma)
 			{
+				case 0:
+				case 1:
+				case 2:
 				case 3:
+				case 4:
+				case 5:
+				case 8:
 					return "DALRELIO.Idioma" + sufix_help[idioma];
 				default:
 					return "DALRELIO.Idioma_eng";
