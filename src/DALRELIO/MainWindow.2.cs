@@ -442,7 +442,7 @@ namespace DALRELIO
 					IFormatter formatter= new BinaryFormatter();
 					formatter.Serialize(stream,shapes);
 					stream.Close();
-					Form.ActiveForm.Text = "JDS7 - "+filename;
+					this.Text = "JDS7 - "+filename;
 					actListaJDS(filename);
 
 					jdsname = Path.GetFileNameWithoutExtension(filename);
@@ -493,7 +493,7 @@ namespace DALRELIO
 					auxname = auxname.Substring(0, 35);
 				}
 				filename = Path.GetDirectoryName(filename)+"\\"+auxname+".jds";
-				Form.ActiveForm.Text = "JDS7 - "+filename;
+				this.Text = "JDS7 - "+filename;
 
 				jdsname = Path.GetFileNameWithoutExtension(filename);
 				return Save();
@@ -568,7 +568,7 @@ namespace DALRELIO
 							shapes.RemoveAt(todelete[i]);
 						}
 						
-						Form.ActiveForm.Text = "JDS7 - "+filename;
+						this.Text = "JDS7 - "+filename;
 						stream.Close();
 
 						actListaJDS(filename);
@@ -586,7 +586,7 @@ namespace DALRELIO
 						shapes.Add(new parametros(labelwidth,labelheight,cabecera,(ushort)quemaquina));
 						filename = null;
 						
-						Form.ActiveForm.Text = "JDS7";
+						this.Text = "JDS7";
 						this.Refresh();
 						
 						}
@@ -718,7 +718,7 @@ namespace DALRELIO
 					shapes.Add(new parametros(labelwidth,labelheight,cabecera,(ushort)quemaquina));
 					filename = null;
 					
-					Form.ActiveForm.Text = "JDS7";
+					this.Text = "JDS7";
 					this.Refresh();
 					File.Delete(file);
 					delListaJDS();

@@ -1102,7 +1102,7 @@ namespace DALRELIO
                     shapes.RemoveAt(index_to_delete[z]);
                 }
 
-                Form.ActiveForm.Text = "JDS7 - " + filename;
+                this.Text = "JDS7 - " + filename;
                 jdsname = Path.GetFileNameWithoutExtension(filename);
                 actListaJDS(filename);
                 canvasBox.Refresh();
@@ -1251,7 +1251,7 @@ namespace DALRELIO
 							shapes.RemoveAt(index_to_delete[z]);
 						}
 						ActivaTools();
-						Form.ActiveForm.Text = "JDS7 - " + filename;
+						this.Text = "JDS7 - " + filename;
 						jdsname = Path.GetFileNameWithoutExtension(filename);
 						actListaJDS(filename);
 						canvasBox.Refresh();
@@ -1268,7 +1268,7 @@ namespace DALRELIO
 					filename = null;
 					ActivaTools();
 					jdsname = "NONAME";				
-					Form.ActiveForm.Text = "JDS7 - " + filename;
+					this.Text = "JDS7 - " + filename;
 					canvasBox.Refresh();
 				}
 			}
