@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace DALRELIO
@@ -101,6 +103,99 @@ namespace DALRELIO
 				if (ttfs[i] == name) return i;
 			}
 			return 0;
+		}
+
+		/// <summary>
+		/// Lee una respuesta de la impresora, desde '&lt;' hasta '&gt;' incluidos, esperando como
+		/// mucho primero + total milisegundos. Devuelve "" si no llega entera.
+		/// </summary>
+		public static string LeeLinea(int first, int total)
+		{
+			DateTime limite = DateTime.Now.AddMilliseconds(first + total);
+			ibuf = 0;
+			try
+			{
+				while (DateTime.Now < limite)
+				{
+					int b = ByteRecibido();
+					if (b == -1)
+					{
+						Thread.Sleep(10);
+						continue;
+					}
+					if (ibuf == 0 && b != '<') continue;
+					if (ibuf < readBuffer.Length) readBuffer[ibuf++] = (byte)b;
+					if (b == '>') return Encoding.UTF8.GetString(readBuffer, 0, ibuf);
+				}
+			}
+			catch
+			{
+			}
+			return "";
+		}
+
+		/// <summary>
+		/// Lee la respuesta al estado "C00": &lt;stat,error,cambiosBD&gt;. Sin respuesta todo es -1.
+		/// </summary>
+		public static rec_status Status()
+		{
+			string r = LeeLinea(100, 3000);
+			rec_status st = new rec_status();
+			st.stat = (int)ExtraeValor(r, 1);
+			st.error = (int)ExtraeValor(r, 2);
+			st.cambiosBD = (int)ExtraeValor(r, 3);
+			return st;
+		}
+
+		/// <summary>
+		/// Espera hasta ms milisegundos a que la impresora conteste 'Y'.
+		/// </summary>
+		public static void Espera_Y(int ms)
+		{
+			DateTime limite = DateTime.Now.AddMilliseconds(ms);
+			try
+			{
+				while (DateTime.Now < limite)
+				{
+					int b = ByteRecibido();
+					if (b == 'Y') return;
+					if (b == -1) Thread.Sleep(10);
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		/// <summary>
+		/// Lee un byte de la impresora.
+		/// </summary>
+		public static byte LeeByte()
+		{
+			if (marcadores[currentMarkerIndex].tipocon == 1)
+				return (byte)SerialPort1.ReadByte();
+			return (byte)networkStream.ReadByte();
+		}
+
+		/// <summary>
+		/// Espera a que salga todo lo enviado a la impresora.
+		/// </summary>
+		public static void EsperaBuffer()
+		{
+			if (marcadores[currentMarkerIndex].tipocon == 1)
+			{
+				while (SerialPort1.BytesToWrite > 0) Thread.Sleep(10);
+			}
+			else
+				networkStream.Flush();
+		}
+
+		// Un byte ya recibido de la impresora, o -1 si no hay ninguno.
+		static int ByteRecibido()
+		{
+			if (marcadores[currentMarkerIndex].tipocon == 1)
+				return SerialPort1.BytesToRead > 0 ? SerialPort1.ReadByte() : -1;
+			return networkStream.DataAvailable ? networkStream.ReadByte() : -1;
 		}
 	}
 }

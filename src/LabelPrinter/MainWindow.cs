@@ -1238,7 +1238,7 @@ namespace DALRELIO
                 MainWindow.client.Close();
                 do
                 {
-                } while (MainWindow.client.Connected == true);
+                } while (MainWindow.client.Client != null && MainWindow.client.Connected == true);
             }
         }
     }
