@@ -436,13 +436,13 @@ namespace DALRELIO
 			else
 			{
 				Borra_Seleccion();
-				Stream stream= File.OpenWrite(filename);
+				Stream stream= File.Create(filename);
 				if(stream != null)
 				{
 					IFormatter formatter= new BinaryFormatter();
 					formatter.Serialize(stream,shapes);
 					stream.Close();
-					Form.ActiveForm.Text = "JDS7 - "+filename;
+					this.Text = "JDS7 - "+filename;
 					actListaJDS(filename);
 
 					jdsname = Path.GetFileNameWithoutExtension(filename);
@@ -451,6 +451,7 @@ namespace DALRELIO
 					RellenaListasCCF();
 
 					Graba_IMP(Path.ChangeExtension(filename, "imp"),ref bitmask);
+					haycambios = false;
 					return true;
 				}
 				else
@@ -493,7 +494,7 @@ namespace DALRELIO
 					auxname = auxname.Substring(0, 35);
 				}
 				filename = Path.GetDirectoryName(filename)+"\\"+auxname+".jds";
-				Form.ActiveForm.Text = "JDS7 - "+filename;
+				this.Text = "JDS7 - "+filename;
 
 				jdsname = Path.GetFileNameWithoutExtension(filename);
 				return Save();
@@ -568,10 +569,12 @@ namespace DALRELIO
 							shapes.RemoveAt(todelete[i]);
 						}
 						
-						Form.ActiveForm.Text = "JDS7 - "+filename;
+						this.Text = "JDS7 - "+filename;
 						stream.Close();
 
 						actListaJDS(filename);
+						ActivaTools();
+						haycambios = false;
 						canvasBox.Refresh();
 					}
 					catch
@@ -586,7 +589,7 @@ namespace DALRELIO
 						shapes.Add(new parametros(labelwidth,labelheight,cabecera,(ushort)quemaquina));
 						filename = null;
 						
-						Form.ActiveForm.Text = "JDS7";
+						this.Text = "JDS7";
 						this.Refresh();
 						
 						}
@@ -718,7 +721,7 @@ namespace DALRELIO
 					shapes.Add(new parametros(labelwidth,labelheight,cabecera,(ushort)quemaquina));
 					filename = null;
 					
-					Form.ActiveForm.Text = "JDS7";
+					this.Text = "JDS7";
 					this.Refresh();
 					File.Delete(file);
 					delListaJDS();

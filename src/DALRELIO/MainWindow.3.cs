@@ -1050,11 +1050,11 @@ namespace DALRELIO
 		{
             int[] index_to_delete = new int[1024];
             int cont_index = 0;
-            filename = sender.ToString();
+            string file = sender.ToString();
             Stream openfile;
             try
             {
-                openfile = File.Open(filename, FileMode.Open);
+                openfile = File.Open(file, FileMode.Open);
             }
             catch
             {
@@ -1062,6 +1062,7 @@ namespace DALRELIO
             }
             if (openfile != null)
             {
+                filename = file;
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new AllowAllAssemblyVersionsDeserializationBinder();
                 shapes = (ArrayList)formatter.Deserialize(openfile);
@@ -1102,9 +1103,11 @@ namespace DALRELIO
                     shapes.RemoveAt(index_to_delete[z]);
                 }
 
-                Form.ActiveForm.Text = "JDS7 - " + filename;
+                this.Text = "JDS7 - " + filename;
                 jdsname = Path.GetFileNameWithoutExtension(filename);
                 actListaJDS(filename);
+                ActivaTools();
+                haycambios = false;
                 canvasBox.Refresh();
                 openfile.Close();
             }

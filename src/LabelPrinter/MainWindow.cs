@@ -1009,8 +1009,8 @@ namespace DALRELIO
         }
 
         /// <summary>
-        /// Drops the first entry of the recent-files list and rebuilds the File menu items that
-        /// start at index 8. The list holds at most 5 entries.
+        /// Drops the first entry of the recent-files list and rebuilds the Recent menu. The list
+        /// holds at most 5 entries.
         /// </summary>
         public void delListaJDS()
         {
@@ -1018,18 +1018,15 @@ namespace DALRELIO
 
             for (a = 1; a < 5; a++)
                 lastJDS[a - 1] = lastJDS[a];
+            lastJDS[4] = null;
 
-            for (a = 0; a < nlastJDS; a++)
-            {
-                if (fileM.DropDownItems.Count > 8)
-                    fileM.DropDownItems.Remove(fileM.DropDownItems[8]);
-            }
+            recientesM.DropDownItems.Clear();
             nlastJDS -= 1;
 
             for (a = 0; a < nlastJDS; a++)
             {
-                fileM.DropDownItems.Add(lastJDS[a]);
-                fileM.DropDownItems[8 + a].Click += new EventHandler(lastJDS_Click);
+                recientesM.DropDownItems.Add(lastJDS[a]);
+                recientesM.DropDownItems[a].Click += new EventHandler(lastJDS_Click);
             }
         }
 
