@@ -436,7 +436,7 @@ namespace DALRELIO
 			else
 			{
 				Borra_Seleccion();
-				Stream stream= File.OpenWrite(filename);
+				Stream stream= File.Create(filename);
 				if(stream != null)
 				{
 					IFormatter formatter= new BinaryFormatter();
@@ -451,6 +451,7 @@ namespace DALRELIO
 					RellenaListasCCF();
 
 					Graba_IMP(Path.ChangeExtension(filename, "imp"),ref bitmask);
+					haycambios = false;
 					return true;
 				}
 				else
@@ -572,6 +573,8 @@ namespace DALRELIO
 						stream.Close();
 
 						actListaJDS(filename);
+						ActivaTools();
+						haycambios = false;
 						canvasBox.Refresh();
 					}
 					catch
