@@ -107,7 +107,7 @@ namespace DALRELIO
 					// This writes the PCX file that is opened below. It always returns true here,
 					// because this branch requires font 255.
 					this.GeneraPCX();
-					string autopath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\zalmerio\\jds7aux.pcx";
+					string autopath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\jds7\\jds7aux.pcx";
 					FileInfo bajada = new FileInfo(autopath);
 					FileStream fscodes = new FileStream(autopath, FileMode.Open);
 					// The printer gets the image size in bytes, followed by a comma, ahead of the
@@ -431,7 +431,7 @@ namespace DALRELIO
 				{
 					bimg = ResizeBitmap(bimg, (bimg.Width * anchura) / 100, bimg.Height);
 				}
-				string autopath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\zalmerio";
+				string autopath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\jds7";
 				// The bitmap is converted to 1 bpp and saved as BMP, because Grabar_PCX converts
 				// from a file. The BMP is removed afterwards.
 				Bitmap tbmp = GDIPlus.CopyTo1pp(bimg);
