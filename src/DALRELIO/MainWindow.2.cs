@@ -836,7 +836,7 @@ namespace DALRELIO
 						buttonDown=true;
 						startpoint.X=lineX1;
 						startpoint.Y=lineY1;
-						if(texto_obj.textofijo != "")
+						if(texto_obj.textofijo != "" || texto_obj.clase != 0)
 						{
 							UpdateUndo();
 							shapes.Add(new texto(startpoint,texto_obj));

@@ -178,16 +178,16 @@ namespace DALRELIO
 
             /// <summary>
             /// Only a selected or multi-selected field moves. A step that would take Rect below
-            /// zero on an axis is replaced by the current Rect coordinate.
+            /// zero on an axis stops it at zero.
             /// </summary>
             public void Mueve(Point movepoint)
             {
                 if ((selected || selected_M) == true)
                 {
-                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = (int)this.Rect.X;
-                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = (int)this.Rect.Y;
+                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = -(int)this.Rect.X;
+                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = -(int)this.Rect.Y;
                     startpoint.X += movepoint.X;
-                    this.Rect.X = (int)(this.Rect.X + movepoint.X + startpoint.X);
+                    this.Rect.X = (int)(this.Rect.X + movepoint.X);
                     startpoint.Y += movepoint.Y;
                     this.Rect.Y += movepoint.Y;
                 }
@@ -727,17 +727,16 @@ namespace DALRELIO
             }
 
             /// <summary>
-            /// Moves only when selected. A step that would go below zero is replaced by the current
-            /// Rect coordinate.
+            /// Moves only when selected. A step that would go below zero stops at zero.
             /// </summary>
             public void Mueve(Point movepoint)
             {
                 if ((selected || selected_M) == true)
                 {
-                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = (int)this.Rect.X;
-                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = (int)this.Rect.Y;
+                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = -(int)this.Rect.X;
+                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = -(int)this.Rect.Y;
                     startpoint.X += movepoint.X;
-                    this.Rect.X = (int)(this.Rect.X + movepoint.X + startpoint.X);
+                    this.Rect.X = (int)(this.Rect.X + movepoint.X);
                     startpoint.Y += movepoint.Y;
                     this.Rect.Y += movepoint.Y;
                 }

@@ -455,20 +455,17 @@ namespace DALRELIO
 			{
 				if (selected || selected_M)
 				{
-					// A move that would take the box past 0 is replaced with Rect's own
-					// coordinate.
+					// A move that would take the box past 0 stops it at 0.
 					if (Rect.X + movepoint.X < 0)
 					{
-						movepoint.X = Rect.X;
+						movepoint.X = -Rect.X;
 					}
 					if (Rect.Y + movepoint.Y < 0)
 					{
-						movepoint.Y = Rect.Y;
+						movepoint.Y = -Rect.Y;
 					}
 					startpoint.X = startpoint.X + movepoint.X;
-					// Only X adds startpoint.X on top of the move, unlike Y, so Rect.X is not kept
-					// in step with startpoint.X here; Draw recomputes Rect on the next paint.
-					Rect.X = Rect.X + movepoint.X + startpoint.X;
+					Rect.X = Rect.X + movepoint.X;
 					startpoint.Y = startpoint.Y + movepoint.Y;
 					Rect.Y = Rect.Y + movepoint.Y;
 				}

@@ -352,12 +352,11 @@ namespace DALRELIO
 
                 if (selected || selected_M)
                 {
-                    // A move that would go below 0 is replaced by +Rect.X, not clamped to -Rect.X,
-                    // so the element jumps away from the edge instead of stopping at it.
+                    // A move that would go below 0 stops at the edge.
                     if (Rect.X + movepoint.X < 0)
-                        movepoint.X = Rect.X;
+                        movepoint.X = -Rect.X;
                     if (Rect.Y + movepoint.Y < 0)
-                        movepoint.Y = Rect.Y;
+                        movepoint.Y = -Rect.Y;
                     startpoint.X += movepoint.X;
                     Rect.X = Rect.X + movepoint.X;
                     startpoint.Y += movepoint.Y;
