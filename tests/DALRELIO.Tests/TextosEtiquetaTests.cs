@@ -1,0 +1,197 @@
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DALRELIO.Tests
+{
+	/// <summary>
+	/// Text elements of every kind placed on a new label with the tool's defaults and the values
+	/// its dialog would give, through the canvas mouse handlers, and their printer records.
+	/// </summary>
+	public class TextosEtiquetaTests
+	{
+		// Sets the tool's objects as the tool and its dialog leave them; returns the comando.
+		static byte Prepara(MainWindow w, string tipo)
+		{
+			switch (tipo)
+			{
+				case "turno":
+				case "turnoS":
+					MainWindow.texto_obj.clase = tipo == "turno" ? 8 : 9;
+					Ventana.Llama(w, "Inicializa_Shift", tipo == "turnoS");
+					MainWindow.shift_obj.datos[0] = "A";
+					MainWindow.shift_obj.dias[0] = tipo == "turno" ? 0 : 255;
+					MainWindow.shift_obj.finales[0] = 1439;
+					return 5;
+				case "fecha":
+					MainWindow.texto_obj.clase = 11;
+					Ventana.Llama(w, "Inicializa_Fecha");
+					MainWindow.fecha_obj.contenido[0] = 13;
+					return 6;
+				case "hora":
+					MainWindow.texto_obj.clase = 12;
+					Ventana.Llama(w, "Inicializa_Hora");
+					MainWindow.hora_obj.contenido[0] = 1;
+					return 7;
+			}
+			int clase = Clase(tipo);
+			Ventana.Llama(w, "Inicializa_Texto", clase == 0 || clase == 13 ? -1 : clase);
+			Ventana.Llama(w, "Inicializa_Parrafo");
+			MainWindow.texto_obj.clase = clase;
+			if (clase == 13)
+			{
+				MainWindow.parrafo_obj.textofijo = "uno dos\n";
+				return 9;
+			}
+			if (clase == 0 || clase == 1 || clase == 5)
+				MainWindow.texto_obj.textofijo = clase == 0 ? "Fijo" : "Tit";
+			if (tipo == "fijoTTF")
+			{
+				MainWindow.texto_obj.cab.font = 255;
+				MainWindow.texto_obj.cab.namefont = MainWindow.nameTTF[0];
+				MainWindow.texto_obj.cab.gfont = 1;
+			}
+			if (clase == 1)
+				MainWindow.texto_obj.atri2 = 1;
+			if (clase == 4)
+			{
+				MainWindow.texto_obj.atri1 = 5;
+				MainWindow.texto_obj.atri2 = 3;
+			}
+			return 4;
+		}
+
+		static int Clase(string tipo)
+		{
+			switch (tipo)
+			{
+				case "campo": return 1;
+				case "multiple": return 3;
+				case "rs": return 4;
+				case "contador": return 5;
+				case "auditoria": return 6;
+				case "dgeneral": return 7;
+				case "parrafo": return 13;
+			}
+			return 0;
+		}
+
+		static void Raton(MainWindow w, string handler, int xmm, int ymm)
+		{
+			Point p = new Point(MainWindow.regla + xmm * 8, MainWindow.regla + ymm * 8);
+			Ventana.Llama(w, handler, w, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+		}
+
+		// Places the element at (10 mm, 20 mm) as the program does, and draws the label.
+		static MainWindow.IShape Coloca(MainWindow w, string tipo)
+		{
+			typeof(MainWindow).GetField("comando", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(w, Prepara(w, tipo));
+			Raton(w, "pDib_MouseDown", 10, 20);
+			Raton(w, "pDib_MouseMove", 70, 30);
+			Raton(w, "pDib_MouseUp", 70, 30);
+			MainWindow.IShape s = (MainWindow.IShape)MainWindow.shapes[MainWindow.shapes.Count - 1];
+			using (Bitmap b = new Bitmap(1000, 800))
+			using (Graphics g = Graphics.FromImage(b))
+				s.Draw(g, false);
+			return s;
+		}
+
+		public static TheoryData<string, string> Tipos = new TheoryData<string, string>
+		{
+			{ "fijo", "texto" }, { "fijoTTF", "texto" }, { "parrafo", "parrafo" }, { "campo", "texto" },
+			{ "multiple", "texto" }, { "rs", "texto" }, { "contador", "texto" }, { "auditoria", "texto" },
+			{ "dgeneral", "texto" }, { "turno", "shiftcode" }, { "turnoS", "shiftcode" }, { "fecha", "fecha" },
+			{ "hora", "ClockShape" },
+		};
+
+		[Theory, MemberData(nameof(Tipos))]
+		public void CadaTipoSeColocaYSeVe(string tipo, string clase)
+		{
+			MainWindow w = Ventana.Abre();
+			Ventana.NuevaEtiqueta(w, 100, 60);
+			MainWindow.IShape s = Coloca(w, tipo);
+			Assert.Equal(2, MainWindow.shapes.Count);
+			Assert.Equal(clase, s.GetType().Name);
+			Assert.True(s.Area().Width > 0 && s.Area().Height > 0);
+			if (s is MainWindow.texto)
+			{
+				s.RellenaObj();
+				Assert.Equal(Clase(tipo), MainWindow.texto_obj.clase);
+			}
+			w.Close();
+		}
+
+		public static TheoryData<string, string> Registros = new TheoryData<string, string>
+		{
+			{ "fijo", "T,100,200,1,0,12,100,0;Fijo\r" }, { "parrafo", "T,100,200,1,0,12,100,0;uno dos\r" },
+			{ "campo", "T,100,200,1,0,12,100,0;[|A,1,1,1|]\r" }, { "rs", "T,100,200,1,0,12,100,0;\u00025,3\u0002\r" },
+			{ "contador", "T,100,200,1,0,12,100,0;[|C,1|]\r" }, { "auditoria", "T,100,200,1,0,12,100,0;XXXXX\r" },
+			{ "dgeneral", "T,100,200,1,0,12,100,0;[|V,1|]\r" }, { "turno", "T,100,200,1,0,12,100,0;[|K,1|]\r" },
+			{ "turnoS", "T,100,200,1,0,12,100,0;[|K,1|]\r" }, { "fecha", "T,100,200,1,0,12,100,0;[|D,1|]\r" },
+			{ "hora", "T,100,200,1,0,12,100,0;[|W,1|]\r" },
+		};
+
+		[Theory, MemberData(nameof(Registros))]
+		public void CadaTipoGrabaSuRegistro(string tipo, string registro)
+		{
+			Assert.Contains(registro, Graba(tipo));
+		}
+
+		[Fact]
+		public void ElMultipleGrabaSuCombinado()
+		{
+			Assert.Contains("T,100,200,1,0,12,100,0;" + new CMult().RellenaStCmult(0) + "\r", Graba("multiple"));
+		}
+
+		[Fact]
+		public void ElFijoEnTrueTypeGraficoSeGrabaComoImagen()
+		{
+			MainWindow.IShape s;
+			string imp = Graba("fijoTTF", out s);
+			string g = "G," + s.Area().X * 10 + "," + s.Area().Y * 10 + ",1,";
+			Assert.Contains(g, imp);
+			string resto = imp.Substring(imp.IndexOf(g) + g.Length);
+			int n = int.Parse(resto.Substring(0, resto.IndexOf(',')));
+			Assert.Equal('\x0A', resto[resto.IndexOf(',') + 1]);
+			Assert.Equal(resto.IndexOf(',') + 2 + n, resto.Length);
+			Assert.EndsWith("\r", resto);
+		}
+
+		static string Graba(string tipo)
+		{
+			MainWindow.IShape s;
+			return Graba(tipo, out s);
+		}
+
+		// The label with this one element, saved to an .imp file as Save does.
+		static string Graba(string tipo, out MainWindow.IShape s)
+		{
+			MainWindow w = Ventana.Abre();
+			Ventana.NuevaEtiqueta(w, 100, 60);
+			s = Coloca(w, tipo);
+			string imp = Path.GetTempFileName();
+			Ventana.Llama(w, "RellenaListasCCF");
+			Ventana.Llama(w, "Graba_IMP", imp, 0u);
+			w.Close();
+			string r = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(imp));
+			File.Delete(imp);
+			return r;
+		}
+
+		[Theory, InlineData("fijo"), InlineData("fecha"), InlineData("turno")]
+		public void MoverContraElBordeSeParaEnCero(string tipo)
+		{
+			MainWindow w = Ventana.Abre();
+			Ventana.NuevaEtiqueta(w, 100, 60);
+			MainWindow.IShape s = Coloca(w, tipo);
+			int x = s.Area().X;
+			Raton(w, "pDib_MouseDown", x + 1, s.Area().Y + 1);
+			Assert.True(s.Seleccionado());
+			Raton(w, "pDib_MouseMove", x + 1 - (x + 5), s.Area().Y + 1);
+			Assert.Equal(0, s.Area().X);
+			w.Close();
+		}
+	}
+}
