@@ -799,6 +799,27 @@ namespace DALRELIO
 			comando = 50;
 		}
 
+		/// <summary>
+		/// Defaults for a new barcode: fixed-content 2/5 Inter, 10 mm tall, text below, 0°.
+		/// numerico, autocheck, align and ndigitos are set by the dialog from the type.
+		/// </summary>
+		void Inicializa_Barras()
+		{
+			barras_obj = new rec_barras();
+			barras_obj.tipo = 0;
+			barras_obj.altura = 10;
+			barras_obj.bfina = 2;
+			barras_obj.ratio = 0;
+			barras_obj.contenido = 0;
+			barras_obj.textofijo = "";
+			barras_obj.composite = "";
+			barras_obj.tbajo = true;
+			barras_obj.dir = 1;
+			barras_obj.rev = 0;
+			barras_obj.atri1 = 1;
+			barras_obj.atri2 = 1;
+		}
+
 		private void barcodeB_Click(object sender, System.EventArgs e)
 		{
 			selectB.Checked = false;
