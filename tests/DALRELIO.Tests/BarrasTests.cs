@@ -67,16 +67,22 @@ namespace DALRELIO.Tests
 		}
 
 		[Fact]
-		public void UnItfVariableGiradoMuestraSuMarcador()
+		public void UnItfVariableMuestraSuMarcadorYGira()
 		{
 			// Variable content draws the placeholder "11111": an odd ITF without check digit.
-			MainWindow.rec_barras r = new MainWindow.rec_barras { tipo = 0, altura = 10, bfina = 2, contenido = 1, dir = 2, tbajo = true, textofijo = "", composite = "", atri1 = 1 };
-			MainWindow.barras b = new MainWindow.barras(new Point(5, 5), r);
-			using (Bitmap bm = new Bitmap(400, 400))
-			using (Graphics g = Graphics.FromImage(bm))
-				b.Draw(g, false);
-			Rectangle a = b.Area();
-			Assert.True(a.Width > 0 && a.Height > a.Width, a.ToString());
+			MainWindow.rec_barras r = new MainWindow.rec_barras { tipo = 0, altura = 10, bfina = 2, contenido = 1, tbajo = true, textofijo = "", composite = "", atri1 = 1 };
+			Rectangle[] a = new Rectangle[2];
+			for (ushort dir = 1; dir <= 2; dir++)
+			{
+				r.dir = dir;
+				MainWindow.barras b = new MainWindow.barras(new Point(5, 5), r);
+				using (Bitmap bm = new Bitmap(400, 400))
+				using (Graphics g = Graphics.FromImage(bm))
+					b.Draw(g, false);
+				a[dir - 1] = b.Area();
+			}
+			Assert.True(a[0].Width > 10 && a[0].Height > 10, a[0].ToString());
+			Assert.Equal(new Size(a[0].Height, a[0].Width), a[1].Size);
 		}
 
 		[Fact]
