@@ -639,9 +639,9 @@ namespace DALRELIO {
 					cm[ncm].clase[i] = cm[ncm].clase[i + 1];
 					cm[ncm].conte[i] = cm[ncm].conte[i + 1];
 					cm[ncm].tf[i] = cm[ncm].tf[i + 1];
-					cm[ncm].clase[19] = 0;
-					cm[ncm].conte[19] = 0;
 				}
+				cm[ncm].clase[19] = 0;
+				cm[ncm].conte[19] = 0;
 				nsub--;
 			}
 		}
