@@ -121,7 +121,8 @@ namespace DALRELIO
 						Match m = Regex.Match(s, @"^\[\|([DHWK]),(\d+)\|\]$|^\[\|F,(\d+),([01]),1\|\]$");
 						if (m.Success)
 						{
-							pend = new Pendiente(m.Groups[1].Success ? (m.Groups[1].Value == "D" || m.Groups[1].Value == "H" ? "F" : m.Groups[1].Value) + m.Groups[2].Value : "F" + m.Groups[3].Value, sp, cab);
+							string l = m.Groups[1].Value;	// las fechas D, F y H comparten número
+							pend = new Pendiente((l == "W" || l == "K" ? l : "F") + m.Groups[2].Value + m.Groups[3].Value, sp, cab);
 							pend.imptit = m.Groups[4].Value == "1";
 						}
 						else
@@ -148,6 +149,18 @@ namespace DALRELIO
 			formatter.Serialize(stream, lista);
 			stream.Close();
 			return 0;
+		}
+
+		/// <summary>
+		/// The position of a sent value in the table it was sent from; a value not there can't be
+		/// mapped.
+		/// </summary>
+		static int Indice<T>(T[] tabla, T valor)
+		{
+			int n = Array.IndexOf(tabla, valor);
+			if (n < 0)
+				throw new FormatException(valor.ToString());
+			return n;
 		}
 
 		static cabecera_texto CabeceraNueva(ushort visible)
@@ -216,10 +229,10 @@ namespace DALRELIO
 					rec_hora h = new rec_hora();
 					h.cab = cab;
 					h.nhora = ushort.Parse(f[1]);
-					h.separador = (byte)Math.Max(0, Array.IndexOf(Textos.separa, sep));
+					h.separador = Separador(sep);
 					h.contenido = new byte[10];
 					for (int j = 0; j < 10; j++)
-						h.contenido[j] = (byte)(j < codigos.Length ? Codigo(dhora, codigos[j]) : 255);
+						h.contenido[j] = (byte)(j < codigos.Length ? Indice(dhora, codigos[j]) : 255);
 					return new ClockShape(sp, h);
 				}
 				rec_fecha fe = new rec_fecha();
@@ -233,7 +246,7 @@ namespace DALRELIO
 				fe.addY = ushort.Parse(f[4]);
 				fe.vhoraria = f[5] == "1";
 				fe.tablai = byte.Parse(f[6]);
-				fe.separador = (byte)Math.Max(0, Array.IndexOf(Textos.separa, sep));
+				fe.separador = Separador(sep);
 				fe.titulo = "";
 				if (fe.variable)	// el título va delante de día, mes y año
 				{
@@ -242,16 +255,13 @@ namespace DALRELIO
 				}
 				fe.contenido = new byte[20];
 				for (int j = 0; j < 20; j++)
-					fe.contenido[j] = (byte)(j < codigos.Length ? Codigo(dfecha, codigos[j]) : 255);
+					fe.contenido[j] = (byte)(j < codigos.Length ? Indice(dfecha, codigos[j]) : 255);
 				return new fecha(sp, fe);
 			}
 
-			static int Codigo(string[] tabla, string codigo)
+			static byte Separador(string sep)
 			{
-				int n = Array.IndexOf(tabla, codigo);
-				if (n < 0)
-					throw new FormatException(codigo);
-				return n;
+				return (byte)(Textos.separa == null ? 0 : Math.Max(0, Array.IndexOf(Textos.separa, sep)));
 			}
 		}
 
@@ -324,15 +334,15 @@ namespace DALRELIO
 			rb.dir = ushort.Parse(f[3]);
 			rb.tbajo = f[5] == "1";
 			rb.rev = ushort.Parse(f[6]);
-			rb.tipo = (ushort)Array.IndexOf(tcbTable, byte.Parse(f[7]));
+			rb.tipo = (ushort)Indice(tcbTable, byte.Parse(f[7]));
 			// Los tipos 8 y 15 comparten número con el 7 y el 14, y los distingue su prefijo.
-			if (s != "" && (s[0] == '\u0086' || s[0] == '\u00e8'))
+			if (s != "" && ((rb.tipo == 7 && s[0] == '\u0086') || (rb.tipo == 14 && s[0] == '\u00e8')))
 			{
-				rb.tipo = (ushort)(rb.tipo == 7 ? 8 : 15);
+				rb.tipo++;
 				s = s.Substring(1);
 			}
 			rb.bfina = (ushort)(int.Parse(f[8]) - (rb.tipo < 9 || rb.tipo == 14 || rb.tipo == 15 ? 1 : 3));
-			rb.ratio = (ushort)Array.IndexOf(ratios, f[9]);
+			rb.ratio = (ushort)Indice(ratios, f[9]);
 			rb.altura = (ushort)(int.Parse(f[10]) / 10);
 			rb.textofijo = "";
 			rb.composite = "";
