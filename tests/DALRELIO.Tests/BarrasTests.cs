@@ -60,9 +60,10 @@ namespace DALRELIO.Tests
 			((MainWindow.IShape)MainWindow.shapes[1]).Selecciona(true);
 			w.GetType().GetField("obj_sel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static).SetValue(w, 1);
 			string leido = null;
-			Cuando<Barras>(b => { leido = Ventana.Campo<ListBox>(b, "lBtipo").SelectedIndex + " " + Ventana.Campo<TextBox>(b, "tBtexto").Text; b.Close(); });
+			Cuando<Barras>(b => { leido = Ventana.Campo<ListBox>(b, "lBtipo").SelectedIndex + " " + Ventana.Campo<TextBox>(b, "tBtexto").Text; Ventana.Campo<Button>(b, "button2").PerformClick(); });
 			Pulsa(w, "pDib_MouseDoubleClick", 100, 100);
 			Assert.Equal("4 590123412345", leido);
+			MainWindow.haycambios = false;
 			w.Close();
 		}
 
@@ -97,7 +98,7 @@ namespace DALRELIO.Tests
 				Cuando<Aviso>(a => { aviso = Ventana.Campo<TextBox>(a, "textBox1").Text; a.Close(); });
 				Ventana.Campo<Button>(b, "button1").PerformClick();
 				abierto = b.Visible;
-				b.Close();
+				Ventana.Campo<Button>(b, "button2").PerformClick();
 			});
 			Assert.NotEqual(DialogResult.OK, new Barras().ShowDialog());
 			Assert.True(abierto);
