@@ -24,8 +24,6 @@ namespace DALRELIO
 			Bitmap result = new Bitmap(width, height);
 			using (Graphics g = Graphics.FromImage(result))
 			{
-				g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-				g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
 				g.DrawImage(b, new Rectangle(0, 0, width, height));
 			}
 			return result;
