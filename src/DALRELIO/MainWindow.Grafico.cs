@@ -170,7 +170,7 @@ namespace DALRELIO
 						Envia("G," + (Rect.X * 10).ToString() + "," + ((Rect.Y + Rect.Height) * 10).ToString() + "," + dir.ToString() + ",");
 						break;
 				}
-				string autopath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\jds7\\jds7aux.pcx";
+				string autopath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "jds7", "jds7aux.pcx");
 				FileInfo bajada = new FileInfo(autopath);
 				FileStream fscodes = new FileStream(autopath, FileMode.Open);
 				Envia(bajada.Length.ToString() + ",");
@@ -226,11 +226,13 @@ namespace DALRELIO
 				{
 					bimg = ResizeBitmap(new Bitmap(im), w, h);
 				}
-				string autopath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\jds7";
+				// Path.Combine: Image.Save hands the path to GDI+ as it is, with no Mono mapping
+				// of the Windows separator.
+				string autopath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "jds7");
 				Bitmap tbmp = GDIPlus.CopyTo1pp(bimg);
-				string auxpath1 = autopath + "\\jds7aux.bmp";
+				string auxpath1 = Path.Combine(autopath, "jds7aux.bmp");
 				tbmp.Save(auxpath1, System.Drawing.Imaging.ImageFormat.Bmp);
-				Grabar_PCX(auxpath1, autopath + "\\jds7aux.pcx");
+				Grabar_PCX(auxpath1, Path.Combine(autopath, "jds7aux.pcx"));
 				File.Delete(auxpath1);
 				return true;
 			}

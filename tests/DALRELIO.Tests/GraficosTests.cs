@@ -263,10 +263,17 @@ namespace DALRELIO.Tests
 		}
 
 		[Fact]
-		public void SinElFicheroElLogoNoVale()
+		public void ElLogoSeImprimeASuTamanoYSinFicheroNoVale()
 		{
 			MainWindow.grafico g = new MainWindow.grafico(new Point(0, 0), Logo(), 120, 60, 1);
 			Assert.True(g.CompruebaGraf());
+			// 10 x 5 mm at 12 dots per mm: a PCX window of 120 x 60 dots.
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/jds7");
+			Assert.True(g.GeneraPCX());
+			string pcx = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/jds7/jds7aux.pcx";
+			byte[] p = File.ReadAllBytes(pcx);
+			File.Delete(pcx);
+			Assert.Equal(new byte[] { 119, 0, 59, 0 }, p.Skip(8).Take(4).ToArray());
 			File.Delete(Path.Combine(Capturas, "logo.png"));
 			Assert.False(g.CompruebaGraf());
 			Assert.False(g.GeneraPCX());
