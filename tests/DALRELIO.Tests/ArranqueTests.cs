@@ -21,8 +21,9 @@ namespace DALRELIO.Tests
 				MenuStrip menu = Ventana.Campo<MenuStrip>(w, "mainMenu");
 				Assert.Equal("File", menu.Items[0].Text);
 				Assert.False(string.IsNullOrEmpty(Ventana.Campo<ToolStripButton>(w, "selectB").ToolTipText));
-				// The three resident fonts give two families, as Draw expects.
-				Assert.Equal(2, MainWindow.PrivateFonts.Families.Length);
+				// The resident fonts load (Draw reads families 0 and 1); libgdiplus lists one
+				// family per font file.
+				Assert.True(MainWindow.PrivateFonts.Families.Length >= 2);
 			}
 			finally
 			{

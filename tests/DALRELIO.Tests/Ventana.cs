@@ -30,9 +30,9 @@ namespace DALRELIO.Tests
 		{
 			MainWindow.shapes.Clear();
 			MainWindow w = new MainWindow();
-			w.Show();
 			if (!inicio)
-				Campo<Timer>(w, "timer1").Enabled = false;
+				w.Load += delegate { Campo<Timer>(w, "timer1").Enabled = false; };
+			w.Show();
 			Application.DoEvents();
 			return w;
 		}
