@@ -15,7 +15,7 @@ namespace DALRELIO
 
 		private void Splash_Load(object sender, EventArgs e)
 		{
-			label2.Text = Application.ProductVersion;
+			label2.Text = typeof(Splash).Assembly.GetName().Version.ToString();
 			timer1.Enabled = true;
 		}
 
