@@ -12,27 +12,12 @@ namespace DALRELIO.Tests
 	public class InicioTests
 	{
 		/// <summary>
-		/// Runs accion while a timer answers each modal dialog that opens (responde must close it);
-		/// returns the names of the dialogs in the order they opened.
+		/// Runs accion answering its dialogs with responde; returns their names in order.
 		/// </summary>
 		static List<string> ConDialogos(Action accion, Action<Form> responde)
 		{
 			List<string> vistos = new List<string>();
-			HashSet<Form> hechos = new HashSet<Form>();
-			Timer t = new Timer();
-			t.Interval = 150;
-			t.Tick += delegate
-			{
-				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !(x is MainWindow) && x.Visible && x.Modal);
-				if (f == null || hechos.Contains(f))
-					return;
-				hechos.Add(f);
-				vistos.Add(f.Name);
-				responde(f);
-			};
-			t.Start();
-			try { accion(); }
-			finally { t.Stop(); t.Dispose(); }
+			Dialogos.Con(accion, f => { vistos.Add(f.Name); responde(f); return true; });
 			return vistos;
 		}
 
@@ -48,9 +33,12 @@ namespace DALRELIO.Tests
 			MainWindow.spredeterminado = "L1";
 		}
 
-		// Inicio: New; Parametros: 60 x 40, OK; anything else is closed.
+		// Inicio: New; Parametros: 60 x 40, OK; the splash (its own thread) closes itself;
+		// anything else is closed.
 		static void Responde(Form f)
 		{
+			if (f is Splash)
+				return;
 			if (f is Parametros)
 			{
 				Ventana.Campo<NumericUpDown>(f, "nUDancho").Value = 60;
@@ -72,7 +60,7 @@ namespace DALRELIO.Tests
 				MainWindow.nmarcadores = 0;
 				List<string> vistos = ConDialogos(() => Ventana.Llama(w, "timer1_Tick", null, EventArgs.Empty), Responde);
 				// Inicio warns (GoSetup) and returns -1, and Setup opens; no label is made.
-				Assert.Equal(new[] { "Aviso", "Setup" }, vistos);
+				Assert.Equal(new[] { "Splash", "Aviso", "Setup" }, vistos);
 				Assert.Empty(MainWindow.shapes);
 				// The splash closed itself: its thread ended and the window is usable.
 				Assert.True(w.Enabled);
@@ -138,7 +126,7 @@ namespace DALRELIO.Tests
 			{
 				UnaImpresora();
 				List<string> vistos = ConDialogos(() => Ventana.Llama(w, "timer1_Tick", null, EventArgs.Empty), Responde);
-				Assert.Equal(new[] { "Inicio", "Parametros" }, vistos);
+				Assert.Equal(new[] { "Splash", "Inicio", "Parametros" }, vistos);
 				MainWindow.parametros p = Assert.IsType<MainWindow.parametros>(Assert.Single(MainWindow.shapes));
 				Assert.Equal(new System.Drawing.Rectangle(0, 0, 60, 40), p.Area());
 				Assert.Equal(14, MainWindow.quemaquina);
@@ -212,7 +200,7 @@ namespace DALRELIO.Tests
 				Ventana.Llama(w, "aboutM_Click", null, EventArgs.Empty);
 				List<string> vistos = ConDialogos(() => Ventana.Llama(w, "timer1_Tick", null, EventArgs.Empty), Responde);
 				// Only the splash, on its own thread: no start dialog.
-				Assert.Empty(vistos);
+				Assert.Equal(new[] { "Splash" }, vistos);
 				Assert.True(w.Enabled);
 				Assert.False(MainWindow.deacerca);
 				Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Splash);
