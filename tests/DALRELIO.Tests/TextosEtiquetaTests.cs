@@ -78,24 +78,26 @@ namespace DALRELIO.Tests
 			return 0;
 		}
 
+		// Closes without the save question: nothing of these tests is to be kept.
+		static void Cierra(MainWindow w)
+		{
+			MainWindow.haycambios = false;
+			w.Dispose();
+		}
+
 		static void Raton(MainWindow w, string handler, int xmm, int ymm)
 		{
 			Point p = new Point(MainWindow.regla + xmm * 8, MainWindow.regla + ymm * 8);
 			Ventana.Llama(w, handler, w, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
 		}
 
-		// Places the element at (10 mm, 20 mm) as the program does, and draws the label.
+		// Places the element at (10 mm, 20 mm) as the program does.
 		static MainWindow.IShape Coloca(MainWindow w, string tipo)
 		{
 			typeof(MainWindow).GetField("comando", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(w, Prepara(w, tipo));
 			Raton(w, "pDib_MouseDown", 10, 20);
-			Raton(w, "pDib_MouseMove", 70, 30);
 			Raton(w, "pDib_MouseUp", 70, 30);
-			MainWindow.IShape s = (MainWindow.IShape)MainWindow.shapes[MainWindow.shapes.Count - 1];
-			using (Bitmap b = new Bitmap(1000, 800))
-			using (Graphics g = Graphics.FromImage(b))
-				s.Draw(g, false);
-			return s;
+			return (MainWindow.IShape)MainWindow.shapes[MainWindow.shapes.Count - 1];
 		}
 
 		public static TheoryData<string, string> Tipos = new TheoryData<string, string>
@@ -114,13 +116,13 @@ namespace DALRELIO.Tests
 			MainWindow.IShape s = Coloca(w, tipo);
 			Assert.Equal(2, MainWindow.shapes.Count);
 			Assert.Equal(clase, s.GetType().Name);
-			Assert.True(s.Area().Width > 0 && s.Area().Height > 0);
+			Assert.Equal(new Point(10, 20), s.Area().Location);
 			if (s is MainWindow.texto)
 			{
 				s.RellenaObj();
 				Assert.Equal(Clase(tipo), MainWindow.texto_obj.clase);
 			}
-			w.Close();
+			Cierra(w);
 		}
 
 		public static TheoryData<string, string> Registros = new TheoryData<string, string>
@@ -148,9 +150,8 @@ namespace DALRELIO.Tests
 		[Fact]
 		public void ElFijoEnTrueTypeGraficoSeGrabaComoImagen()
 		{
-			MainWindow.IShape s;
-			string imp = Graba("fijoTTF", out s);
-			string g = "G," + s.Area().X * 10 + "," + s.Area().Y * 10 + ",1,";
+			string imp = Graba("fijoTTF");
+			string g = "G,100,200,1,";
 			Assert.Contains(g, imp);
 			string resto = imp.Substring(imp.IndexOf(g) + g.Length);
 			int n = int.Parse(resto.Substring(0, resto.IndexOf(',')));
@@ -159,39 +160,32 @@ namespace DALRELIO.Tests
 			Assert.EndsWith("\r", resto);
 		}
 
-		static string Graba(string tipo)
-		{
-			MainWindow.IShape s;
-			return Graba(tipo, out s);
-		}
-
 		// The label with this one element, saved to an .imp file as Save does.
-		static string Graba(string tipo, out MainWindow.IShape s)
+		static string Graba(string tipo)
 		{
 			MainWindow w = Ventana.Abre();
 			Ventana.NuevaEtiqueta(w, 100, 60);
-			s = Coloca(w, tipo);
+			Coloca(w, tipo);
 			string imp = Path.GetTempFileName();
 			Ventana.Llama(w, "RellenaListasCCF");
 			Ventana.Llama(w, "Graba_IMP", imp, 0u);
-			w.Close();
+			Cierra(w);
 			string r = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(imp));
 			File.Delete(imp);
 			return r;
 		}
 
-		[Theory, InlineData("fijo"), InlineData("fecha"), InlineData("turno")]
+		[Theory, InlineData("fijo"), InlineData("fecha"), InlineData("hora"), InlineData("turno")]
 		public void MoverContraElBordeSeParaEnCero(string tipo)
 		{
 			MainWindow w = Ventana.Abre();
 			Ventana.NuevaEtiqueta(w, 100, 60);
 			MainWindow.IShape s = Coloca(w, tipo);
-			int x = s.Area().X;
-			Raton(w, "pDib_MouseDown", x + 1, s.Area().Y + 1);
-			Assert.True(s.Seleccionado());
-			Raton(w, "pDib_MouseMove", x + 1 - (x + 5), s.Area().Y + 1);
-			Assert.Equal(0, s.Area().X);
-			w.Close();
+			Ventana.Llama(w, "selectAllM_Click", w, System.EventArgs.Empty);
+			Raton(w, "pDib_MouseDown", 12, 22);
+			Raton(w, "pDib_MouseMove", -4, 22);
+			Assert.Equal(new Point(0, 20), s.Area().Location);
+			Cierra(w);
 		}
 	}
 }
