@@ -799,6 +799,27 @@ namespace DALRELIO
 			comando = 50;
 		}
 
+		/// <summary>
+		/// Defaults for a new barcode: fixed-content 2/5 Inter, 10 mm tall, text below, 0°.
+		/// numerico, autocheck, align and ndigitos are set by the dialog from the type.
+		/// </summary>
+		void Inicializa_Barras()
+		{
+			barras_obj = new rec_barras();
+			barras_obj.tipo = 0;
+			barras_obj.altura = 10;
+			barras_obj.bfina = 2;
+			barras_obj.ratio = 0;
+			barras_obj.contenido = 0;
+			barras_obj.textofijo = "";
+			barras_obj.composite = "";
+			barras_obj.tbajo = true;
+			barras_obj.dir = 1;
+			barras_obj.rev = 0;
+			barras_obj.atri1 = 1;
+			barras_obj.atri2 = 1;
+		}
+
 		private void barcodeB_Click(object sender, System.EventArgs e)
 		{
 			selectB.Checked = false;
@@ -1050,11 +1071,11 @@ namespace DALRELIO
 		{
             int[] index_to_delete = new int[1024];
             int cont_index = 0;
-            filename = sender.ToString();
+            string file = sender.ToString();
             Stream openfile;
             try
             {
-                openfile = File.Open(filename, FileMode.Open);
+                openfile = File.Open(file, FileMode.Open);
             }
             catch
             {
@@ -1062,6 +1083,7 @@ namespace DALRELIO
             }
             if (openfile != null)
             {
+                filename = file;
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new AllowAllAssemblyVersionsDeserializationBinder();
                 shapes = (ArrayList)formatter.Deserialize(openfile);
@@ -1102,9 +1124,11 @@ namespace DALRELIO
                     shapes.RemoveAt(index_to_delete[z]);
                 }
 
-                Form.ActiveForm.Text = "JDS7 - " + filename;
+                this.Text = "JDS7 - " + filename;
                 jdsname = Path.GetFileNameWithoutExtension(filename);
                 actListaJDS(filename);
+                ActivaTools();
+                haycambios = false;
                 canvasBox.Refresh();
                 openfile.Close();
             }
@@ -1251,7 +1275,7 @@ namespace DALRELIO
 							shapes.RemoveAt(index_to_delete[z]);
 						}
 						ActivaTools();
-						Form.ActiveForm.Text = "JDS7 - " + filename;
+						this.Text = "JDS7 - " + filename;
 						jdsname = Path.GetFileNameWithoutExtension(filename);
 						actListaJDS(filename);
 						canvasBox.Refresh();
@@ -1268,7 +1292,7 @@ namespace DALRELIO
 					filename = null;
 					ActivaTools();
 					jdsname = "NONAME";				
-					Form.ActiveForm.Text = "JDS7 - " + filename;
+					this.Text = "JDS7 - " + filename;
 					canvasBox.Refresh();
 				}
 			}
