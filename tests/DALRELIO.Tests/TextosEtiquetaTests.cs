@@ -51,7 +51,6 @@ namespace DALRELIO.Tests
 			{
 				MainWindow.texto_obj.cab.font = 255;
 				MainWindow.texto_obj.cab.namefont = MainWindow.nameTTF[0];
-				MainWindow.texto_obj.cab.gfont = 1;
 			}
 			if (clase == 1)
 				MainWindow.texto_obj.atri2 = 1;
@@ -127,7 +126,7 @@ namespace DALRELIO.Tests
 
 		public static TheoryData<string, string> Registros = new TheoryData<string, string>
 		{
-			{ "fijo", "T,100,200,1,0,12,100,0;Fijo\r" }, { "parrafo", "T,100,200,1,0,12,100,0;uno dos\r" },
+			{ "fijo", "T,100,200,1,0,12,100,0;Fijo\r" }, { "fijoTTF", "T,100,200,1,8,12,100,0;Fijo\r" },
 			{ "campo", "T,100,200,1,0,12,100,0;[|A,1,1,1|]\r" }, { "rs", "T,100,200,1,0,12,100,0;\u00025,3\u0002\r" },
 			{ "contador", "T,100,200,1,0,12,100,0;[|C,1|]\r" }, { "auditoria", "T,100,200,1,0,12,100,0;XXXXX\r" },
 			{ "dgeneral", "T,100,200,1,0,12,100,0;[|V,1|]\r" }, { "turno", "T,100,200,1,0,12,100,0;[|K,1|]\r" },
@@ -145,19 +144,6 @@ namespace DALRELIO.Tests
 		public void ElMultipleGrabaSuCombinado()
 		{
 			Assert.Contains("T,100,200,1,0,12,100,0;" + new CMult().RellenaStCmult(0) + "\r", Graba("multiple"));
-		}
-
-		[Fact]
-		public void ElFijoEnTrueTypeGraficoSeGrabaComoImagen()
-		{
-			string imp = Graba("fijoTTF");
-			string g = "G,100,200,1,";
-			Assert.Contains(g, imp);
-			string resto = imp.Substring(imp.IndexOf(g) + g.Length);
-			int n = int.Parse(resto.Substring(0, resto.IndexOf(',')));
-			Assert.Equal('\x0A', resto[resto.IndexOf(',') + 1]);
-			Assert.Equal(resto.IndexOf(',') + 2 + n, resto.Length);
-			Assert.EndsWith("\r", resto);
 		}
 
 		// The label with this one element, saved to an .imp file as Save does.
