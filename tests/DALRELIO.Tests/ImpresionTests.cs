@@ -1,0 +1,157 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using Impresora;
+using Xunit;
+
+namespace DALRELIO.Tests
+{
+	/// <summary>Printing and the printer fonts, against the stand-in printer on a loopback port.</summary>
+	public class ImpresionTests : IDisposable
+	{
+		readonly ImpresoraSimulada impresora = new ImpresoraSimulada(0, 2000000, TextWriter.Null);
+
+		public ImpresionTests()
+		{
+			impresora.Arranca();
+		}
+
+		/// <summary>The window opened by abre, with the stand-in as its only printer, as Setup leaves it.</summary>
+		MainWindow Configura(MainWindow w)
+		{
+			int p = impresora.Puerto;
+			MainWindow.marcadores[0] = new MainWindow.ePrinter { predet = true, nombre = "Prueba", tipomaq = 14, tipocon = 2, ipaddress = "127.0.0.1", puerto = p, sconexion = "127.0.0.1:" + p };
+			MainWindow.nmarcadores = 1;
+			MainWindow.currentMarkerIndex = 0;
+			return w;
+		}
+
+		public void Dispose()
+		{
+			impresora.Para();
+		}
+
+		static T Campo<T>(Form f, string nombre) { return Ventana.Campo<T>(f, nombre); }
+
+		static void Espera(Func<bool> hecho)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (!hecho() && sw.ElapsedMilliseconds < 15000)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+		}
+
+		/// <summary>File > Print, the Print button pressed; the dialog's result text.</summary>
+		static string Imprime(MainWindow w, out System.Collections.Generic.List<string> vistos)
+		{
+			string resultado = null;
+			vistos = Dialogos.Con(() => Ventana.Llama(w, "printM_Click", null, EventArgs.Empty), f =>
+			{
+				if (!(f is Impresion)) return false;
+				Campo<Button>(f, "button1").PerformClick();
+				resultado = Campo<TextBox>(f, "textBox1").Text;
+				f.DialogResult = DialogResult.OK;
+				return true;
+			});
+			return resultado;
+		}
+
+		[Fact]
+		public void ImprimirLlegaRegistroARegistroComoEnElImp()
+		{
+			MainWindow w = Configura(ArchivosTests.Etiqueta());
+			string a = ArchivosTests.Guarda(w, ArchivosTests.Carpeta(), "a.jds");
+			System.Collections.Generic.List<string> vistos;
+			string resultado = Imprime(w, out vistos);
+			Assert.Equal(ArchivosTests.Registros(Path.ChangeExtension(a, "imp")), impresora.Etiqueta);
+			Assert.Contains("Prueba", resultado);
+			w.Close();
+		}
+
+		[Fact]
+		public void ImprimirConLaImpresoraParadaDaElMensajeYSigue()
+		{
+			MainWindow w = Configura(ArchivosTests.Etiqueta());
+			string conexion = MainWindow.marcadores[0].sconexion;
+			impresora.Para();
+			System.Collections.Generic.List<string> vistos;
+			string resultado = Imprime(w, out vistos);
+			Assert.Contains(conexion, resultado);
+			Assert.Contains(vistos, v => v.Contains(resultado));
+			Assert.False(w.IsDisposed);
+			MainWindow.filename = Path.Combine(ArchivosTests.Carpeta(), "a.jds");
+			Assert.True((bool)Ventana.Llama(w, "Save"));
+			w.Close();
+		}
+
+		static string[] Lista(Form cf)
+		{
+			return Campo<ListBox>(cf, "listBox1").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+		}
+
+		static long Libre(Form cf)
+		{
+			return long.Parse(new string(Campo<Label>(cf, "label3").Text.Where(char.IsDigit).ToArray()));
+		}
+
+		[Fact]
+		public void CargarUnaFuenteLaListaYBajaLaMemoriaLibre()
+		{
+			MainWindow w = Configura(Ventana.Abre());
+			string[] antes = null, despues = null;
+			long libreAntes = 0, libreDespues = 0;
+			int r = 0;
+			Dialogos.Con(() => r = new CargaFont().ShowDialog(), f =>
+			{
+				if (!(f is CargaFont)) return false;
+				antes = Lista(f);
+				libreAntes = Libre(f);
+				Campo<ListBox>(f, "lBfont").SelectedIndex = Array.IndexOf(MainWindow.fileTTF, "DejaVuSans");
+				Espera(() => Lista(f).Length == 1);
+				despues = Lista(f);
+				libreDespues = Libre(f);
+				f.DialogResult = DialogResult.OK;
+				return true;
+			});
+			Assert.Equal(0, r);
+			Assert.Empty(antes);
+			Assert.Equal(new[] { "DejaVu Sans" }, despues);
+			long tam = new FileInfo("/work/sysroot/fonts/DejaVuSans.ttf".Replace("/work/sysroot", Environment.GetEnvironmentVariable("SystemRoot"))).Length;
+			Assert.Equal(tam, libreAntes - libreDespues);
+			w.Close();
+		}
+
+		[Fact]
+		public void BorrarVaciaLaListaDeFuentes()
+		{
+			using (TcpClient c = new TcpClient("127.0.0.1", impresora.Puerto))
+			{
+				byte[] b = Encoding.ASCII.GetBytes("<YI,Una,una,3,abc>");
+				c.GetStream().Write(b, 0, b.Length);
+				Assert.Equal('Y', c.GetStream().ReadByte());
+			}
+			MainWindow w = Configura(Ventana.Abre());
+			string[] antes = null, despues = null;
+			Dialogos.Con(() => new CargaFont().ShowDialog(), f =>
+			{
+				if (!(f is CargaFont)) return false;
+				antes = Lista(f);
+				Ventana.Llama(f, "bRemove_Click", null, EventArgs.Empty);
+				Espera(() => Lista(f).Length == 0);
+				despues = Lista(f);
+				f.DialogResult = DialogResult.OK;
+				return true;
+			});
+			Assert.Equal(new[] { "Una" }, antes);
+			Assert.Empty(despues);
+			Assert.Empty(impresora.Fuentes);
+			w.Close();
+		}
+	}
+}
