@@ -435,7 +435,13 @@ namespace DALRELIO
 			string pathimg = Path.ChangeExtension(jdsPath, null) + "_" + n + ".bmp";
 			bmp.Save(pathimg, System.Drawing.Imaging.ImageFormat.Bmp);
 			bmp.Dispose();
+			// El PCX va sin girar (la impresora lo gira según dir), y en la etiqueta ocupa su
+			// tamaño girado.
 			ushort dir = ushort.Parse(f[3]);
+			if (dir == 2 || dir == 4)
+			{
+				int tmp = ancho; ancho = alto; alto = tmp;
+			}
 			grafico gr = new grafico(new Point(0, 0), pathimg, ancho, alto, dir);
 			Rectangle a = gr.Area();
 			int ax = int.Parse(f[1]) / 10, ay = int.Parse(f[2]) / 10;
