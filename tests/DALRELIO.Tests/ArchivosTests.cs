@@ -72,7 +72,6 @@ namespace DALRELIO.Tests
 			g.grosor = 4;
 			MainWindow.shapes.Add(new MainWindow.linea(new Point(5, 5), new Point(30, 5), g));
 			MainWindow.shapes.Add(new MainWindow.recuadro(new Point(2, 10), new Point(20, 30), g));
-			Textos.separa = new string[] { "/" };
 			MainWindow.rec_fecha f = new MainWindow.rec_fecha();
 			f.cab.font = 1; f.cab.altura = 3; f.cab.anchura = 3; f.cab.visible = 1; f.cab.dir = 1;
 			f.titulo = "Fecha"; f.contenido = Enumerable.Repeat((byte)255, 20).ToArray();
