@@ -31,7 +31,7 @@ namespace DALRELIO
         private static int vScrollValue = 0;
 
         private Point pos;
-        public static byte idioma = 2;
+        public static byte idioma = 3;
 
         private static FileStream pcxFileStream;
         private static AbcnetDualLib.AbcnetDual abcnet1;
