@@ -12,6 +12,18 @@ namespace DALRELIO.Tests
 	/// </summary>
 	static class Ventana
 	{
+		/// <summary>
+		/// The last exception that reached the window's message loop. With a handler, WinForms
+		/// shows no modal error box that would stop the run (libgdiplus here can't measure the
+		/// private fonts, so drawing a resident font throws).
+		/// </summary>
+		public static System.Exception Error;
+
+		static Ventana()
+		{
+			Application.ThreadException += delegate (object s, System.Threading.ThreadExceptionEventArgs e) { Error = e.Exception; };
+		}
+
 		public static T Campo<T>(object o, string nombre)
 		{
 			return (T)o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
