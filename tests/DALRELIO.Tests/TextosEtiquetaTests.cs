@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -152,10 +153,16 @@ namespace DALRELIO.Tests
 			MainWindow w = Ventana.Abre();
 			Ventana.NuevaEtiqueta(w, 100, 60);
 			Coloca(w, tipo);
+			string r = Graba(w);
+			Cierra(w);
+			return r;
+		}
+
+		static string Graba(MainWindow w)
+		{
 			string imp = Path.GetTempFileName();
 			Ventana.Llama(w, "RellenaListasCCF");
 			Ventana.Llama(w, "Graba_IMP", imp, 0u);
-			Cierra(w);
 			string r = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(imp));
 			File.Delete(imp);
 			return r;
@@ -171,6 +178,42 @@ namespace DALRELIO.Tests
 			Raton(w, "pDib_MouseDown", 12, 22);
 			Raton(w, "pDib_MouseMove", -4, 22);
 			Assert.Equal(new Point(0, 20), s.Area().Location);
+			Cierra(w);
+		}
+
+		[Fact]
+		public void DobleClicAbreSusValoresYLosCambia()
+		{
+			MainWindow w = Ventana.Abre();
+			Ventana.NuevaEtiqueta(w, 100, 60);
+			MainWindow.IShape s = Coloca(w, "rs");
+			Raton(w, "pDib_MouseDown", 10, 20);
+			Raton(w, "pDib_MouseUp", 10, 20);
+			string visto = null;
+			// Hidden, so that no repaint runs while the dialog is open: under Mono the text
+			// elements cannot be drawn (libgdiplus gives no metrics for private fonts).
+			w.Hide();
+			Timer timer = new Timer { Interval = 20 };
+			timer.Tick += (o, e) =>
+			{
+				Textos t = Application.OpenForms.OfType<Textos>().FirstOrDefault(f => f.Visible);
+				if (t == null) return;
+				timer.Stop();
+				try
+				{
+					visto = Ventana.Campo<TextBox>(t, "tBposRS").Text;
+					Ventana.Campo<TextBox>(t, "tBposRS").Text = "7";
+				}
+				finally
+				{
+					Ventana.Campo<Button>(t, "button1").PerformClick();
+				}
+			};
+			timer.Start();
+			Ventana.Llama(w, "pDib_MouseDoubleClick", w, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+			timer.Dispose();
+			Assert.Equal("5", visto);
+			Assert.Contains("T,100,200,1,0,12,100,0;\u00027,3\u0002\r", Graba(w));
 			Cierra(w);
 		}
 	}
