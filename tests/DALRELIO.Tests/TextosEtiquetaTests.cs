@@ -186,7 +186,7 @@ namespace DALRELIO.Tests
 		{
 			MainWindow w = Ventana.Abre();
 			Ventana.NuevaEtiqueta(w, 100, 60);
-			MainWindow.IShape s = Coloca(w, "rs");
+			Coloca(w, "rs");
 			Raton(w, "pDib_MouseDown", 10, 20);
 			Raton(w, "pDib_MouseUp", 10, 20);
 			string visto = null;
