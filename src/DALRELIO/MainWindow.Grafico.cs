@@ -231,7 +231,7 @@ namespace DALRELIO
 				string autopath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "jds7");
 				Bitmap tbmp = GDIPlus.CopyTo1pp(bimg);
 				string auxpath1 = Path.Combine(autopath, "jds7aux.bmp");
-				tbmp.Save(auxpath1, System.Drawing.Imaging.ImageFormat.Bmp);
+				using (FileStream bmpFile = File.Create(auxpath1)) tbmp.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Bmp);
 				Grabar_PCX(auxpath1, Path.Combine(autopath, "jds7aux.pcx"));
 				File.Delete(auxpath1);
 				return true;

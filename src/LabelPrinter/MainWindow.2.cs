@@ -101,7 +101,7 @@ namespace DALRELIO
 					string bmpPath = folder + "\\jds7aux.bmp";
 					// The one-bit bitmap goes through a temporary BMP file that is deleted once
 					// the PCX has been written.
-					templateImage.Save(bmpPath, ImageFormat.Bmp);
+					using (FileStream bmpFile = File.Create(bmpPath)) templateImage.Save(bmpFile, ImageFormat.Bmp);
 					string outPcxStr = folder + "\\jds7aux.pcx";
 					MainWindow.Grabar_PCX(bmpPath, outPcxStr);
 					System.IO.File.Delete(bmpPath);

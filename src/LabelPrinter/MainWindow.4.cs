@@ -436,7 +436,7 @@ namespace DALRELIO
 				// from a file. The BMP is removed afterwards.
 				Bitmap tbmp = GDIPlus.CopyTo1pp(bimg);
 				string auxpath1 = autopath + "\\jds7aux.bmp";
-				tbmp.Save(auxpath1, System.Drawing.Imaging.ImageFormat.Bmp);
+				using (FileStream bmpFile = File.Create(auxpath1)) tbmp.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Bmp);
 				string auxpath2;
 				auxpath2 = autopath + "\\jds7aux.pcx";
 				Grabar_PCX(auxpath1, auxpath2);
