@@ -31,9 +31,16 @@ namespace DALRELIO.Tests
 						f.DialogResult = DialogResult.OK;
 				}
 			};
+			// libgdiplus finds no cell metrics for private font families (GetCellAscent), so a
+			// paint of a TrueType sample throws under Mono; any other fault is kept as seen.
+			System.Threading.ThreadExceptionEventHandler fallo = (s, e) =>
+			{
+				if (!e.Exception.StackTrace.Contains("GetCellAscent")) vistos.Add("! " + e.Exception);
+			};
 			Application.Idle += idle;
+			Application.ThreadException += fallo;
 			try { accion(); }
-			finally { Application.Idle -= idle; }
+			finally { Application.Idle -= idle; Application.ThreadException -= fallo; }
 			return vistos;
 		}
 
@@ -74,7 +81,7 @@ namespace DALRELIO.Tests
 			MainWindow.shapes.Add(new MainWindow.recuadro(new Point(2, 10), new Point(20, 30), g));
 			Textos.separa = new string[] { "/" };
 			MainWindow.rec_fecha f = new MainWindow.rec_fecha();
-			f.cab.font = 1; f.cab.altura = 3; f.cab.anchura = 3; f.cab.visible = 1; f.cab.dir = 1;
+			f.cab.font = 255; f.cab.namefont = "DejaVu Sans"; f.cab.altura = 3; f.cab.anchura = 3; f.cab.visible = 1; f.cab.dir = 1;
 			f.titulo = "Fecha"; f.contenido = Enumerable.Repeat((byte)255, 20).ToArray();
 			f.contenido[0] = 0; f.contenido[1] = 6; f.contenido[2] = 12;
 			MainWindow.shapes.Add(new MainWindow.fecha(new Point(10, 20), f));

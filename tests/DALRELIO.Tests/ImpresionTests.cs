@@ -113,6 +113,7 @@ namespace DALRELIO.Tests
 				antes = Lista(f);
 				libreAntes = Libre(f);
 				Campo<ListBox>(f, "lBfont").SelectedIndex = Array.IndexOf(MainWindow.fileTTF, "DejaVuSans");
+				Ventana.Llama(f, "button2_Click", null, EventArgs.Empty);
 				Espera(() => Lista(f).Length == 1);
 				despues = Lista(f);
 				libreDespues = Libre(f);
@@ -122,7 +123,7 @@ namespace DALRELIO.Tests
 			Assert.Equal(0, r);
 			Assert.Empty(antes);
 			Assert.Equal(new[] { "DejaVu Sans" }, despues);
-			long tam = new FileInfo("/work/sysroot/fonts/DejaVuSans.ttf".Replace("/work/sysroot", Environment.GetEnvironmentVariable("SystemRoot"))).Length;
+			long tam = new FileInfo(Path.Combine(Environment.GetEnvironmentVariable("SystemRoot"), "fonts", "DejaVuSans.ttf")).Length;
 			Assert.Equal(tam, libreAntes - libreDespues);
 			w.Close();
 		}
