@@ -24,11 +24,13 @@ namespace DALRELIO.Tests
 				hechos.RemoveWhere(f => !f.Visible);
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
 				{
-					if (f is MainWindow || !f.Visible || !f.Modal || hechos.Contains(f)) continue;
-					hechos.Add(f);
+					// A box shown again (the same Aviso2) is answered again.
+					if (f is MainWindow || !f.Visible || !f.Modal || hechos.Contains(f) || f.DialogResult != DialogResult.None) continue;
 					vistos.Add(f.Text + " | " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
 					if (responde == null || !responde(f))
 						f.DialogResult = DialogResult.OK;
+					else
+						hechos.Add(f);
 				}
 			};
 			// libgdiplus finds no cell metrics for private font families (GetCellAscent), so a

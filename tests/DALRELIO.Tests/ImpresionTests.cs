@@ -143,7 +143,16 @@ namespace DALRELIO.Tests
 			{
 				if (!(f is CargaFont)) return false;
 				antes = Lista(f);
+				// Clearing asks twice (Aviso2); a timer answers both boxes.
+				Timer si = new Timer { Interval = 200 };
+				si.Tick += delegate
+				{
+					foreach (Aviso2 a in Application.OpenForms.OfType<Aviso2>().Where(a => a.Visible).ToList())
+						a.DialogResult = DialogResult.OK;
+				};
+				si.Start();
 				Ventana.Llama(f, "bRemove_Click", null, EventArgs.Empty);
+				si.Dispose();
 				Espera(() => Lista(f).Length == 0);
 				despues = Lista(f);
 				f.DialogResult = DialogResult.OK;
