@@ -107,7 +107,7 @@ namespace DALRELIO.Tests
 			string[] antes = null, despues = null;
 			long libreAntes = 0, libreDespues = 0;
 			int r = 0;
-			Dialogos.Con(() => r = new CargaFont().ShowDialog(), f =>
+			Dialogos.Con(() => { using (CargaFont cf = new CargaFont()) r = cf.ShowDialog(); }, f =>
 			{
 				if (!(f is CargaFont)) return false;
 				antes = Lista(f);
@@ -139,7 +139,7 @@ namespace DALRELIO.Tests
 			}
 			MainWindow w = Configura(Ventana.Abre());
 			string[] antes = null, despues = null;
-			Dialogos.Con(() => new CargaFont().ShowDialog(), f =>
+			Dialogos.Con(() => { using (CargaFont cf = new CargaFont()) cf.ShowDialog(); }, f =>
 			{
 				if (!(f is CargaFont)) return false;
 				antes = Lista(f);
