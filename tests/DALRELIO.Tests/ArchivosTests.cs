@@ -33,16 +33,9 @@ namespace DALRELIO.Tests
 						hechos.Add(f);
 				}
 			};
-			// libgdiplus finds no cell metrics for private font families (GetCellAscent), so a
-			// paint of a TrueType sample throws under Mono; any other fault is kept as seen.
-			System.Threading.ThreadExceptionEventHandler fallo = (s, e) =>
-			{
-				if (!e.Exception.StackTrace.Contains("GetCellAscent")) vistos.Add("! " + e.Exception);
-			};
 			Application.Idle += idle;
-			Application.ThreadException += fallo;
 			try { accion(); }
-			finally { Application.Idle -= idle; Application.ThreadException -= fallo; }
+			finally { Application.Idle -= idle; }
 			return vistos;
 		}
 

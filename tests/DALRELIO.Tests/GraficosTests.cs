@@ -60,8 +60,9 @@ namespace DALRELIO.Tests
 
 		static MainWindow.IShape Forma(int i) { return (MainWindow.IShape)MainWindow.shapes[i]; }
 
-		static Bitmap Lienzo(MainWindow w, string nombre)
+		internal static Bitmap Lienzo(MainWindow w, string nombre)
 		{
+			Directory.CreateDirectory(Capturas);
 			Bitmap b = new Bitmap(1000, 800);
 			using (Graphics g = Graphics.FromImage(b))
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -107,12 +108,18 @@ namespace DALRELIO.Tests
 			string[] antes = null, despues = null;
 			long libreAntes = 0, libreDespues = 0;
 			int r = 0;
+			Bitmap muestra = null;
 			Dialogos.Con(() => { using (CargaFont cf = new CargaFont()) r = cf.ShowDialog(); }, f =>
 			{
 				if (!(f is CargaFont)) return false;
 				antes = Lista(f);
 				libreAntes = Libre(f);
+				// Add shows the TrueType list; the click on a font paints its sample in the preview.
+				Ventana.Llama(f, "bAdd_Click", null, EventArgs.Empty);
 				Campo<ListBox>(f, "lBfont").SelectedIndex = Array.IndexOf(MainWindow.fileTTF, "DejaVuSans");
+				PictureBox vista = Campo<PictureBox>(f, "pictureBox1");
+				muestra = new Bitmap(vista.Width, vista.Height);
+				vista.DrawToBitmap(muestra, new Rectangle(Point.Empty, vista.Size));
 				Ventana.Llama(f, "button2_Click", null, EventArgs.Empty);
 				Espera(() => Lista(f).Length == 1);
 				despues = Lista(f);
@@ -121,6 +128,7 @@ namespace DALRELIO.Tests
 				return true;
 			});
 			Assert.Equal(0, r);
+			Assert.Contains(Enumerable.Range(0, muestra.Width * muestra.Height), i => muestra.GetPixel(i % muestra.Width, i / muestra.Width).ToArgb() == Color.DarkRed.ToArgb());
 			Assert.Empty(antes);
 			Assert.Equal(new[] { "DejaVu Sans" }, despues);
 			long tam = new FileInfo(Path.Combine(Environment.GetEnvironmentVariable("SystemRoot"), "fonts", "DejaVuSans.ttf")).Length;

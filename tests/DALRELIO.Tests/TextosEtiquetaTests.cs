@@ -122,7 +122,21 @@ namespace DALRELIO.Tests
 				s.RellenaObj();
 				Assert.Equal(Clase(tipo), MainWindow.texto_obj.clase);
 			}
+			// Painted, the element's box on the canvas holds ink: neither the label's white nor
+			// the red guide lines of a new element.
+			Bitmap b = GraficosTests.Lienzo(w, "texto-" + tipo);
+			Rectangle r = s.Area();
+			int x0 = Pantalla(w, "MmToScreenX", r.Left), x1 = Pantalla(w, "MmToScreenX", r.Right);
+			int y0 = Pantalla(w, "MmToScreenY", r.Top), y1 = Pantalla(w, "MmToScreenY", r.Bottom);
+			int[] fondo = { Color.White.ToArgb(), Color.Red.ToArgb() };
+			Assert.Contains(Enumerable.Range(x0, x1 - x0).SelectMany(x => Enumerable.Range(y0, y1 - y0).Select(y => b.GetPixel(x, y).ToArgb())),
+				c => !fondo.Contains(c));
 			Cierra(w);
+		}
+
+		static int Pantalla(MainWindow w, string conversion, int mm)
+		{
+			return (int)Ventana.Llama(w, conversion, mm);
 		}
 
 		public static TheoryData<string, string> Registros = new TheoryData<string, string>
@@ -190,9 +204,6 @@ namespace DALRELIO.Tests
 			Raton(w, "pDib_MouseDown", 10, 20);
 			Raton(w, "pDib_MouseUp", 10, 20);
 			string visto = null;
-			// Hidden, so that no repaint runs while the dialog is open: under Mono the text
-			// elements cannot be drawn (libgdiplus gives no metrics for private fonts).
-			w.Hide();
 			Timer timer = new Timer { Interval = 20 };
 			timer.Tick += (o, e) =>
 			{

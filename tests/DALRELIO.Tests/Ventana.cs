@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,15 +14,12 @@ namespace DALRELIO.Tests
 	static class Ventana
 	{
 		/// <summary>
-		/// The last exception that reached the window's message loop. With a handler, WinForms
-		/// shows no modal error box that would stop the run (libgdiplus here can't measure the
-		/// private fonts, so drawing a resident font throws).
+		/// An exception that reaches the window's message loop is thrown on, so the test that
+		/// caused it fails: without a handler WinForms would stop the run with a modal error box.
 		/// </summary>
-		public static System.Exception Error;
-
 		static Ventana()
 		{
-			Application.ThreadException += delegate (object s, System.Threading.ThreadExceptionEventArgs e) { Error = e.Exception; };
+			Application.ThreadException += delegate (object s, System.Threading.ThreadExceptionEventArgs e) { ExceptionDispatchInfo.Capture(e.Exception).Throw(); };
 		}
 
 		public static T Campo<T>(object o, string nombre)
