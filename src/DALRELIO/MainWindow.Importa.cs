@@ -211,11 +211,12 @@ namespace DALRELIO
 						s.datos[j] = "";
 					for (int j = 0; 2 + j * 4 + 3 < f.Length; j++)
 					{
-						s.dias[j] = int.Parse(f[2 + j * 4]);
+						// El registro manda como día 0 el turno de todos los días (255).
+						s.dias[j] = f[2 + j * 4] == "0" ? 255 : int.Parse(f[2 + j * 4]);
 						s.datos[j] = f[3 + j * 4];
 						s.inicios[j] = ushort.Parse(f[4 + j * 4]);
 						s.finales[j] = ushort.Parse(f[5 + j * 4].TrimEnd(';'));
-						if (s.dias[j] != 0) s.semanal = true;
+						if (s.dias[j] != 255) s.semanal = true;
 					}
 					return new shiftcode(sp, s);
 				}

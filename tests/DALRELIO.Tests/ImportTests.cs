@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace DALRELIO.Tests
@@ -42,6 +43,7 @@ namespace DALRELIO.Tests
 				MainWindow.shapes.Add(new MainWindow.ClockShape(new Point(40, 30), MainWindow.hora_obj));
 				Ventana.Llama(w, "Inicializa_Shift", false);
 				MainWindow.shift_obj.datos[0] = "M";
+				MainWindow.shift_obj.dias[0] = 255;
 				MainWindow.shift_obj.finales[0] = 480;
 				MainWindow.shapes.Add(new MainWindow.shiftcode(new Point(60, 30), MainWindow.shift_obj));
 				Ventana.Llama(w, "Inicializa_Barras");
@@ -60,6 +62,9 @@ namespace DALRELIO.Tests
 				// same records.
 				w.lastJDS_Click(Path.Combine(d, "out", "old.jds"), EventArgs.Empty);
 				Assert.Equal(8, MainWindow.shapes.Count);
+				// The shift of every day comes back as one (day 255), not as a day of the week.
+				MainWindow.shapes.OfType<MainWindow.shiftcode>().Single().RellenaObj();
+				Assert.Equal(255, MainWindow.shift_obj.dias[0]);
 				MainWindow.filename = Path.Combine(d, "otra.jds");
 				Ventana.Llama(w, "Save");
 				Assert.Equal(File.ReadAllBytes(Path.Combine(d, "in", "old.frm")), File.ReadAllBytes(Path.Combine(d, "otra.imp")));
