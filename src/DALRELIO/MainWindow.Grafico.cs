@@ -32,7 +32,7 @@ namespace DALRELIO
 			private Bitmap Imagen()
 			{
 				Bitmap b;
-				using (Image im = Image.FromFile(pathimg))
+				using (FileStream fs = File.OpenRead(pathimg)) using (Image im = Image.FromStream(fs))
 				{
 					b = new Bitmap(im);
 				}
@@ -222,7 +222,7 @@ namespace DALRELIO
 					int tmp = w; w = h; h = tmp;
 				}
 				Bitmap bimg;
-				using (Image im = Image.FromFile(pathimg))
+				using (FileStream fs = File.OpenRead(pathimg)) using (Image im = Image.FromStream(fs))
 				{
 					bimg = ResizeBitmap(new Bitmap(im), w, h);
 				}

@@ -434,7 +434,7 @@ namespace DALRELIO
 				for (int x = 0; x < ancho; x++)
 					bmp.SetPixel(x, y, paleta[(filas[y * bpl + x / 8] >> (7 - x % 8)) & 1]);
 			string pathimg = Path.ChangeExtension(jdsPath, null) + "_" + n + ".bmp";
-			bmp.Save(pathimg, System.Drawing.Imaging.ImageFormat.Bmp);
+			using (FileStream bmpFile = File.Create(pathimg)) bmp.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Bmp);
 			bmp.Dispose();
 			// El PCX va sin girar (la impresora lo gira según dir), y en la etiqueta ocupa su
 			// tamaño girado.

@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Text;
 using System.Windows.Forms;
 
 namespace DALRELIO
@@ -1027,6 +1029,32 @@ namespace DALRELIO
 			HeaderInfo.font=255;
 			HeaderInfo.namefont=lBtrue.Text;
 			pictureBox1.Invalidate();
+		}
+
+		private void pictureBox1_Paint(object sender, PaintEventArgs e)
+		{
+			// A sample of the TrueType font chosen in lBtrue, drawn as CargaFont draws its
+			// preview: in the first style the family has, anti-aliased, in dark red.
+			if (lBtrue.SelectedIndex < 0)
+				return;
+			using (PrivateFontCollection pfc = new PrivateFontCollection())
+			{
+				pfc.AddFontFile(MainWindow.NombreTTF(HeaderInfo.namefont));
+				FontStyle estilo = FontStyle.Bold | FontStyle.Italic;
+				foreach (FontStyle s in new FontStyle[] { FontStyle.Regular, FontStyle.Bold, FontStyle.Italic, FontStyle.Strikeout, FontStyle.Underline })
+				{
+					if (pfc.Families[0].IsStyleAvailable(s))
+					{
+						estilo = s;
+						break;
+					}
+				}
+				using (Font fontdibuja = new Font(pfc.Families[0], (float)20.0, estilo))
+				{
+					e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+					e.Graphics.DrawString("ABCDEabcde012345", fontdibuja, Brushes.DarkRed, pictureBox1.ClientRectangle);
+				}
+			}
 		}
 
 		private void rBresi_CheckedChanged(object sender, System.EventArgs e)

@@ -50,18 +50,28 @@ namespace DALRELIO.Tests
 				MainWindow.barras_obj.tipo = 4;
 				MainWindow.barras_obj.textofijo = "590123412345";
 				MainWindow.shapes.Add(new MainWindow.barras(new Point(10, 40), MainWindow.barras_obj));
+				// A logo of 10 x 5 mm (120 x 60 dots), its left half black: a G record.
+				using (Bitmap logo = new Bitmap(120, 60))
+				{
+					using (Graphics g = Graphics.FromImage(logo))
+						g.FillRectangle(Brushes.Black, 0, 0, 60, 60);
+					logo.Save(Path.Combine(d, "logo.bmp"));
+				}
+				MainWindow.shapes.Add(new MainWindow.grafico(new Point(60, 40), Path.Combine(d, "logo.bmp"), 120, 60, 1));
 				MainWindow.filename = Path.Combine(d, "etiqueta.jds");
 				Ventana.Llama(w, "Save");
 
 				Directory.CreateDirectory(Path.Combine(d, "in"));
 				Directory.CreateDirectory(Path.Combine(d, "out"));
 				File.Move(Path.Combine(d, "etiqueta.imp"), Path.Combine(d, "in", "old.frm"));
-				Assert.Equal(0, MainWindow.ImportaFRM53LT(Path.Combine(d, "in", "old.frm"), Path.Combine(d, "out", "old.jds")));
+				// The .jds path as the Import dialog builds it, with a Windows separator.
+				string jds = Path.Combine(d, "out") + "\\" + "old.jds";
+				Assert.Equal(0, MainWindow.ImportaFRM53LT(Path.Combine(d, "in", "old.frm"), jds));
 
 				// Opened as the program opens a .jds, and saved again: the same shapes send the
-				// same records.
-				w.lastJDS_Click(Path.Combine(d, "out", "old.jds"), EventArgs.Empty);
-				Assert.Equal(8, MainWindow.shapes.Count);
+				// same records, the logo's among them, read from the image the import wrote.
+				Assert.Empty(Dialogos.Con(() => w.lastJDS_Click(jds, EventArgs.Empty)));
+				Assert.Equal(9, MainWindow.shapes.Count);
 				// The shift of every day comes back as one (day 255), not as a day of the week.
 				MainWindow.shapes.OfType<MainWindow.shiftcode>().Single().RellenaObj();
 				Assert.Equal(255, MainWindow.shift_obj.dias[0]);

@@ -182,6 +182,40 @@ namespace DALRELIO.Tests
 			return r;
 		}
 
+		// A two-line paragraph whose alignment is chosen by the word the list shows, placed 60 mm
+		// wide as the program places it: Left pads its short line with nothing, Right up to the
+		// full width, Centre with half of that.
+		[Fact]
+		public void ElParrafoSeAlineaComoDiceLaLista()
+		{
+			Assert.Equal(0, Relleno("Left"));
+			int derecha = Relleno("Right");
+			Assert.True(derecha > 10);
+			Assert.Equal(derecha / 2, Relleno("Centre"));
+		}
+
+		// The spaces before the short line in the saved .imp.
+		static int Relleno(string alineacion)
+		{
+			MainWindow w = Ventana.Abre();
+			Ventana.NuevaEtiqueta(w, 100, 60);
+			ToolStripItem fijo = Ventana.Campo<ContextMenuStrip>(w, "menuTextos").Items[0];
+			Dialogos.Con(() => Ventana.Llama(w, "menuTextos_ItemClicked", w, new ToolStripItemClickedEventArgs(fijo)), t =>
+			{
+				Ventana.Campo<RadioButton>(t, "ParagraphRadio").Checked = true;
+				Ventana.Campo<TextBox>(t, "tBparrafo").Text = "AB\r\nCDEFGHIJKL\r\n";
+				ListBox lista = Ventana.Campo<ListBox>(t, "listBox1");
+				lista.SelectedIndex = lista.Items.IndexOf(alineacion);
+				Ventana.Campo<Button>(t, "button1").PerformClick();
+				return true;
+			});
+			Raton(w, "pDib_MouseDown", 10, 20);
+			Raton(w, "pDib_MouseUp", 70, 30);
+			string r = Graba(w);
+			Cierra(w);
+			return System.Text.RegularExpressions.Regex.Match(r, ";( *)AB\r").Groups[1].Length;
+		}
+
 		[Theory, InlineData("fijo"), InlineData("fecha"), InlineData("hora"), InlineData("turno")]
 		public void MoverContraElBordeSeParaEnCero(string tipo)
 		{

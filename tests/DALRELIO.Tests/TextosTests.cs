@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -122,6 +123,25 @@ namespace DALRELIO.Tests
 				Assert.Equal(1, C<ListBox>(t, "listBox1").SelectedIndex);
 			});
 			Assert.Equal("ab\ncd\n", MainWindow.parrafo_obj.textofijo);
+		}
+
+		[Fact]
+		public void LaFuenteTrueTypeElegidaSeMuestra()
+		{
+			// The main window's Load reads the TrueType fonts that the dialog lists.
+			MainWindow w = Ventana.Abre();
+			Registros(-1);
+			Bitmap muestra = null;
+			Abre(-1, t =>
+			{
+				C<RadioButton>(t, "rBtrue").Checked = true;
+				C<ListBox>(t, "lBtrue").SelectedIndex = 0;
+				PictureBox vista = C<PictureBox>(t, "pictureBox1");
+				muestra = new Bitmap(vista.Width, vista.Height);
+				vista.DrawToBitmap(muestra, new Rectangle(Point.Empty, vista.Size));
+			});
+			w.Dispose();
+			Assert.Contains(Enumerable.Range(0, muestra.Width * muestra.Height), i => muestra.GetPixel(i % muestra.Width, i / muestra.Width).ToArgb() == Color.DarkRed.ToArgb());
 		}
 
 		[Theory]
