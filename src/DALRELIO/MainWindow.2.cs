@@ -80,6 +80,7 @@ namespace DALRELIO
 			// draw the notch mark on the horizontal ruler
 			Pen notchPen = new Pen(System.Drawing.Color.Red,1.0f);
 			e.Graphics.DrawLine(notchPen, pos.X, 0, pos.X,regla);
+			CoordLines1.Dispose(); CoordLines2.Dispose(); drawBrush.Dispose(); drawFont.Dispose(); notchPen.Dispose();
 			
 			toolStripStatusLabel1.Text = "X = " + (hScrollValue*10 + (pos.X-regla)/DivisionsPerZoom[zoom]).ToString();	
 			
@@ -133,6 +134,7 @@ namespace DALRELIO
 			// draw the notch mark on the vertical ruler
 			Pen notchPen = new Pen(System.Drawing.Color.Red,1.0f);
 			e.Graphics.DrawLine(notchPen,  0,pos.Y-regla,regla,pos.Y-regla);
+			CoordLines1.Dispose(); CoordLines2.Dispose(); drawBrush.Dispose(); drawFont.Dispose(); notchPen.Dispose();
 			
 			toolStripStatusLabel2.Text = "Y = " + (vScrollValue*10 + (pos.Y-regla)/DivisionsPerZoom[zoom]).ToString();	
 		}
@@ -187,9 +189,10 @@ namespace DALRELIO
 			int i=-1;
 			spredeterminado = "";
 			string filexml = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\jds7\\jds7.xml";//Se debe crear una carpeta (jds7) en ProgramData
+			XmlTextReader reader = null;
 			try
 			{
-				XmlTextReader reader = new XmlTextReader(filexml);
+				reader = new XmlTextReader(filexml);
 				reader.XmlResolver = null;
 
 				//Read Xml file
@@ -243,7 +246,7 @@ namespace DALRELIO
 				BuscaPredet();
 				reader.Close();	
 			}
-			catch{}
+			catch{ if(reader != null) reader.Close(); }
 			
 		}
 		
@@ -398,6 +401,7 @@ namespace DALRELIO
 				if(lineY1>endY){aux.Y = endY;}
 
 				g.DrawRectangle(penrojo,MmToScreenX(aux.X),MmToScreenY(aux.Y),Math.Abs(ToPixels(endX-lineX1)),Math.Abs(ToPixels(endY-lineY1)));
+				penrojo.Dispose();
 			
 				selectionRect.X=aux.X;
 				selectionRect.Y=aux.Y;

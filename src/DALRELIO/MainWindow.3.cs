@@ -1082,6 +1082,7 @@ namespace DALRELIO
                 openfile = null;
             }
             if (openfile != null)
+            using (openfile)
             {
                 filename = file;
                 IFormatter formatter = new BinaryFormatter();
@@ -1234,6 +1235,7 @@ namespace DALRELIO
 						openfile = null;
 					}
 					if(openfile!=null)
+					using(openfile)
 					{					
 						IFormatter formatter = new BinaryFormatter();
 						formatter.Binder = new AllowAllAssemblyVersionsDeserializationBinder();

@@ -203,9 +203,11 @@ public partial class MainWindow: Form {
     private unsafe void CargaFuentes() {
         try {
             uint fonts;
-            // The resource array is pinned only inside fixed, so the font must be registered with
-            // both GDI+ and GDI before the block ends and the pointer stops being valid.
-            fixed (byte* p = Properties.Resources.TT0377M_) {
+            // GDI copies a memory font, but GDI+ reads it from the caller's memory for as long as
+            // the collection lives, so each resource array stays pinned for the life of the program.
+            byte[] tt0377 = Properties.Resources.TT0377M_, tt0005 = Properties.Resources.tt0005c_, tt0003 = Properties.Resources.tt0003c_;
+            GCHandle.Alloc(tt0377, GCHandleType.Pinned); GCHandle.Alloc(tt0005, GCHandleType.Pinned); GCHandle.Alloc(tt0003, GCHandleType.Pinned);
+            fixed (byte* p = tt0377) {
                 fonts = 0;
                 PrivateFonts.AddMemoryFont((IntPtr)p, Properties.Resources.TT0377M_.Length);
                 // Registering with GDI as well as the private collection lets GDI text calls find
@@ -213,12 +215,12 @@ public partial class MainWindow: Form {
                 // before is overwritten.
                 AddFontMemResourceEx((IntPtr)p, (uint)Properties.Resources.TT0377M_.Length, IntPtr.Zero, ref fonts);
             }
-            fixed (byte* p = Properties.Resources.tt0005c_) {
+            fixed (byte* p = tt0005) {
                 fonts = 1;
                 PrivateFonts.AddMemoryFont((IntPtr)p, Properties.Resources.tt0005c_.Length);
                 AddFontMemResourceEx((IntPtr)p, (uint)Properties.Resources.tt0005c_.Length, IntPtr.Zero, ref fonts);
             }
-            fixed (byte* p = Properties.Resources.tt0003c_) {
+            fixed (byte* p = tt0003) {
                 fonts = 1;
                 PrivateFonts.AddMemoryFont((IntPtr)p, Properties.Resources.tt0003c_.Length);
                 AddFontMemResourceEx((IntPtr)p, (uint)Properties.Resources.tt0003c_.Length, IntPtr.Zero, ref fonts);
@@ -692,17 +694,17 @@ public partial class MainWindow: Form {
 
 
             if (isnew) {
-                g.DrawLine(new Pen(Color.Blue, MainWindow.GetGrosSize(grosor)), MainWindow.MmToScreenX(Rect.Left), MainWindow.MmToScreenY(Rect.Top), MainWindow.MmToScreenX(Rect.Right), MainWindow.MmToScreenY(Rect.Bottom));
+                using (Pen pen = new Pen(Color.Blue, MainWindow.GetGrosSize(grosor))) g.DrawLine(pen, MainWindow.MmToScreenX(Rect.Left), MainWindow.MmToScreenY(Rect.Top), MainWindow.MmToScreenX(Rect.Right), MainWindow.MmToScreenY(Rect.Bottom));
             } else if (selected || selected_M ) {
-                g.DrawLine(new Pen(Color.LightGray, MainWindow.GetGrosSize(grosor)), MainWindow.MmToScreenX(Rect.Left), MainWindow.MmToScreenY(Rect.Top), MainWindow.MmToScreenX(Rect.Right), MainWindow.MmToScreenY(Rect.Bottom));
+                using (Pen pen = new Pen(Color.LightGray, MainWindow.GetGrosSize(grosor))) g.DrawLine(pen, MainWindow.MmToScreenX(Rect.Left), MainWindow.MmToScreenY(Rect.Top), MainWindow.MmToScreenX(Rect.Right), MainWindow.MmToScreenY(Rect.Bottom));
             } else {
-                g.DrawLine(new Pen(Color.Black, MainWindow.GetGrosSize(grosor)), MainWindow.MmToScreenX(Rect.Left), MainWindow.MmToScreenY(Rect.Top), MainWindow.MmToScreenX(Rect.Right), MainWindow.MmToScreenY(Rect.Bottom));
+                using (Pen pen = new Pen(Color.Black, MainWindow.GetGrosSize(grosor))) g.DrawLine(pen, MainWindow.MmToScreenX(Rect.Left), MainWindow.MmToScreenY(Rect.Top), MainWindow.MmToScreenX(Rect.Right), MainWindow.MmToScreenY(Rect.Bottom));
             }
             // Red guide lines from the rulers mark the top-left corner of a new or singly selected
             // shape; 800 and 1200 are fixed pixel limits.
             if ( isnew || selected) {
-                g.DrawLine(new Pen(Color.Red), MainWindow.MmToScreenX(Rect.Left), MainWindow.regla, MainWindow.MmToScreenX(Rect.Left), 800);
-                g.DrawLine(new Pen(Color.Red), MainWindow.regla, MainWindow.MmToScreenY(Rect.Top), 1200, MainWindow.MmToScreenY(Rect.Top));
+                g.DrawLine(Pens.Red, MainWindow.MmToScreenX(Rect.Left), MainWindow.regla, MainWindow.MmToScreenX(Rect.Left), 800);
+                g.DrawLine(Pens.Red, MainWindow.regla, MainWindow.MmToScreenY(Rect.Top), 1200, MainWindow.MmToScreenY(Rect.Top));
             }
         }
 
@@ -802,11 +804,11 @@ public partial class MainWindow: Form {
                 } else {
                     c = Color.Black;
                 }
-                g.DrawRectangle(new Pen(c, MainWindow.GetGrosSize(grosor))
+                using (Pen pen = new Pen(c, MainWindow.GetGrosSize(grosor))) g.DrawRectangle(pen
                             , MainWindow.MmToScreenX(p.X), MainWindow.MmToScreenY(p.Y), Math.Abs(MainWindow.ToPixels(Rect.Width)), Math.Abs(MainWindow.ToPixels(Rect.Height)));
                 if (isnew || selected) {
-                    g.DrawLine(new Pen(Color.Red), MainWindow.MmToScreenX(Rect.Left), MainWindow.regla, MainWindow.MmToScreenX(Rect.Left), 800);
-                    g.DrawLine(new Pen(Color.Red), MainWindow.regla, MainWindow.MmToScreenY(Rect.Top), 1200, MainWindow.MmToScreenY(Rect.Top));
+                    g.DrawLine(Pens.Red, MainWindow.MmToScreenX(Rect.Left), MainWindow.regla, MainWindow.MmToScreenX(Rect.Left), 800);
+                    g.DrawLine(Pens.Red, MainWindow.regla, MainWindow.MmToScreenY(Rect.Top), 1200, MainWindow.MmToScreenY(Rect.Top));
                 }
             }
         }

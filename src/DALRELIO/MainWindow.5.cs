@@ -140,6 +140,7 @@ namespace DALRELIO
                     TextImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
                 g.DrawImage(TextImage, DestRectangle);
+                TextImage.Dispose(); auxg.Dispose(); mifont.Dispose(); brush.Dispose();
                 // Rect is rebuilt from the rectangle actually drawn, after clamping and rotation.
                 // Hit testing and moving then use what is on screen.
                 this.Rect.X = ajusta_mmX(DestRectangle.X);
@@ -150,8 +151,8 @@ namespace DALRELIO
                 {
                     // Red guides pass through startpoint for a new or selected field. They run to
                     // fixed pixel ends of 800 and 1200.
-                    g.DrawLine(new Pen(System.Drawing.Color.Red, 1), MmToScreenX(startpoint.X), (int)regla, MmToScreenX(startpoint.X), 800);
-                    g.DrawLine(new Pen(System.Drawing.Color.Red, 1), (int)regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
+                    g.DrawLine(Pens.Red, MmToScreenX(startpoint.X), (int)regla, MmToScreenX(startpoint.X), 800);
+                    g.DrawLine(Pens.Red, (int)regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
                 }
             }
 
@@ -550,18 +551,18 @@ namespace DALRELIO
                                 else result += minstr;
                                 break;
                             case 2:
-                                // At hour 12 this code gives 0.
-                                if (DateTime.Now.Hour < 12) result += hourstr;
+                                // The noon and midnight hours show as 12.
+                                if (DateTime.Now.Hour < 12 && DateTime.Now.Hour > 0) result += hourstr;
                                 else
                                 {
-                                    valor = DateTime.Now.Hour - 12;
+                                    valor = (DateTime.Now.Hour + 11) % 12 + 1;
                                     result += valor.ToString();
                                 }
                                 break;
                             case 3:
-                                // This code keeps 12 as 12 and shows hour 0 as "00".
                                 if (DateTime.Now.Hour > 12) valor = DateTime.Now.Hour - 12;
                                 else valor = DateTime.Now.Hour;
+                                if (valor == 0) valor = 12;
                                 if (valor < 10) result = result + "0" + valor.ToString();
                                 else result += valor.ToString();
                                 break;
@@ -693,6 +694,7 @@ namespace DALRELIO
                     TextImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
                 g.DrawImage(TextImage, DestRectangle);
+                TextImage.Dispose(); auxg.Dispose(); mifont.Dispose(); brush.Dispose();
                 this.Rect.X = ajusta_mmX(DestRectangle.X);
                 this.Rect.Y = ajusta_mmY(DestRectangle.Y);
                 this.Rect.Width = PixelsToMm(DestRectangle.Width);
@@ -700,8 +702,8 @@ namespace DALRELIO
                 // Red guides through startpoint, to fixed pixel ends of 800 and 1200.
                 if (isnew == true || selected == true)
                 {
-                    g.DrawLine(new Pen(Color.Red, 1), MmToScreenX(startpoint.X), (int)regla, MmToScreenX(startpoint.X), 800);
-                    g.DrawLine(new Pen(Color.Red, 1), (int)regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
+                    g.DrawLine(Pens.Red, MmToScreenX(startpoint.X), (int)regla, MmToScreenX(startpoint.X), 800);
+                    g.DrawLine(Pens.Red, (int)regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
                 }
             }
 

@@ -54,12 +54,12 @@ namespace DALRELIO
 				}
 				if (isnew || selected || selected_M)
 				{
-					g.DrawRectangle(new Pen(Color.LightGray), r);
+					g.DrawRectangle(Pens.LightGray, r);
 				}
 				if (isnew || selected)
 				{
-					g.DrawLine(new Pen(Color.Red), r.X, regla, r.X, 800);
-					g.DrawLine(new Pen(Color.Red), regla, r.Y, 1200, r.Y);
+					g.DrawLine(Pens.Red, r.X, regla, r.X, 800);
+					g.DrawLine(Pens.Red, regla, r.Y, 1200, r.Y);
 				}
 			}
 			public void CambiaEndpoint(Point endpoint)

@@ -304,8 +304,8 @@ namespace DALRELIO
 				Rect.Height = MainWindow.PixelsToMm(rectangle.Height);
 				if (isnew || selected)
 				{
-					g.DrawLine(new Pen(Color.Red, 1f), MainWindow.MmToScreenX(startpoint.X), MainWindow.regla, MainWindow.MmToScreenX(startpoint.X), 800);
-					g.DrawLine(new Pen(Color.Red, 1f), MainWindow.regla, MainWindow.MmToScreenY(startpoint.Y), 1200, MainWindow.MmToScreenY(startpoint.Y));
+					g.DrawLine(Pens.Red, MainWindow.MmToScreenX(startpoint.X), MainWindow.regla, MainWindow.MmToScreenX(startpoint.X), 800);
+					g.DrawLine(Pens.Red, MainWindow.regla, MainWindow.MmToScreenY(startpoint.Y), 1200, MainWindow.MmToScreenY(startpoint.Y));
 				}
 			}
 

@@ -674,7 +674,9 @@ namespace DALRELIO
 		
 		/// <summary>
 		/// Any recorded assembly name is replaced by the running assembly, so data saved under
-		/// another assembly version still binds to its types.
+		/// another assembly version still binds to its types. A .jds holds only this assembly's
+		/// shapes, in an ArrayList, with Rectangle and Point fields; any other type, or one built from
+		/// other types, is refused.
 		/// </summary>
 		private sealed class AllowAllAssemblyVersionsDeserializationBinder : SerializationBinder
 		{
@@ -684,6 +686,10 @@ namespace DALRELIO
 		        String currentAssembly = Assembly.GetExecutingAssembly().FullName;
 		        assemblyName = currentAssembly;
 		        typeToDeserialize = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
+		        if (typeToDeserialize == null)
+		            typeToDeserialize = Array.Find(new Type[] { typeof(System.Collections.ArrayList), typeof(Rectangle), typeof(Point) }, t => t.FullName == typeName);
+		        if (typeToDeserialize == null || typeName.Contains("["))
+		            throw new SerializationException(typeName);
 		        return typeToDeserialize;
 		    }
 		}

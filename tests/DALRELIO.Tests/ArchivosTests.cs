@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -121,6 +124,18 @@ namespace DALRELIO.Tests
 			Assert.Equal(4, MainWindow.shapes.Count);
 			Ventana.Llama(w, "Save");
 			Assert.Equal(antes, Registros(Path.ChangeExtension(a, "imp")));
+			w.Close();
+		}
+
+		[Fact]
+		public void UnJdsConOtroTipoSeRehusaYLaEtiquetaQueda()
+		{
+			MainWindow w = Etiqueta();
+			string a = Path.Combine(Carpeta(), "x.jds");
+			using (FileStream fs = File.Create(a))
+				new BinaryFormatter().Serialize(fs, new ArrayList(MainWindow.shapes) { new Version(1, 0) });
+			Assert.Throws<SerializationException>(() => w.lastJDS_Click(a, EventArgs.Empty));
+			Assert.Equal(4, MainWindow.shapes.Count);
 			w.Close();
 		}
 
