@@ -193,7 +193,12 @@ namespace DALRELIO
 
         private void button1_Click(object sender, System.EventArgs e)
         {
-            bobj.altura = UInt16.Parse(tBaltura.Text);
+            // Empty or over-65535 height text is bad data, reported as for the barcode data below.
+            if (!UInt16.TryParse(tBaltura.Text, out bobj.altura))
+            {
+                MainWindow.ShowMessage(errorDatos);
+                return;
+            }
             bobj.tbajo = cBtbajo.Checked;
 
             if (cBrev.Checked)

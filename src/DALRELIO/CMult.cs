@@ -518,7 +518,7 @@ namespace DALRELIO {
 		}
 
 		private void button2_Click(object sender, EventArgs e) {
-			this.DialogResult = DialogResult.OK;
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private void ncampo_ValueChanged(object sender, EventArgs e) {
@@ -642,6 +642,7 @@ namespace DALRELIO {
 				}
 				cm[ncm].clase[19] = 0;
 				cm[ncm].conte[19] = 0;
+				cm[ncm].tf[19] = "";
 				nsub--;
 			}
 		}

@@ -356,6 +356,11 @@ namespace DALRELIO
 			Rectangle rc1 = new Rectangle(0, 0, (int)w1, testSize1.Height);
 
 			e.Graphics.DrawImage(image1, rc1);
+			g1.Dispose();
+			image1.Dispose();
+			drawBrush.Dispose();
+			fontdibuja.Dispose();
+			pfc.Dispose();
 		}
 				
 		void Lee_Fuente()
@@ -366,8 +371,9 @@ namespace DALRELIO
 
 			// The name is cut before the buffer is sized, so the trimmed length is the one
 			// counted.
-			if (namefont.Length > 36)
-				namefont = namefont.Substring(0, 36);
+			string nfont = namefont;
+			if (nfont.Length > 36)
+				nfont = nfont.Substring(0, 36);
 			string nf = System.IO.Path.GetFileNameWithoutExtension(nombreF);
 			if (nf.Length > 22)
 				nf = nf.Substring(0, 22);
@@ -376,11 +382,11 @@ namespace DALRELIO
 			// extension (22 at most), the decimal file size, three commas, and then the raw file.
 			// For example, "Arial", "arial" and 367112 give 5+1+5+1+6+1 = 19 header bytes before
 			// the 367112 font bytes.
-			buffer = new Byte[sizeF + namefont.Length + nf.Length + sF.Length + 3];
+			buffer = new Byte[sizeF + nfont.Length + nf.Length + sF.Length + 3];
 			pb = 0;
-			for (int i=0; i<namefont.Length; i++)
+			for (int i=0; i<nfont.Length; i++)
 			{
-				buffer[pb] = (byte)namefont[i];
+				buffer[pb] = (byte)nfont[i];
 				pb++;
 			}
 			buffer[pb] = (byte)',';
@@ -640,12 +646,17 @@ namespace DALRELIO
 			MainWindow.Envia(">");
 			MainWindow.Espera_Y(240000);
             // This line is reached only when the whole send finished. Otherwise RunWorkerCompleted
-            // sees true and leaves the buttons disabled.
+            // gets the error, shows it and gives the buttons back.
             antesdeenviar = false;
 		}
 		
 		void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+            if (e.Error != null)
+            {
+                MainWindow.ShowMessage(msgerror + ' ' + MainWindow.marcadores[MainWindow.currentMarkerIndex].sconexion);
+                antesdeenviar = false;
+            }
             if (!antesdeenviar)
             {
                 progressBar1.Visible = false;
@@ -682,6 +693,8 @@ namespace DALRELIO
 			Font dibujafont = new Font("Arial", 12, FontStyle.Regular );
 			
 			e.Graphics.DrawString(lBfont.Items[e.Index].ToString(), dibujafont, drawBrush, e.Bounds);
+			dibujafont.Dispose();
+			drawBrush.Dispose();
 		}
 		
 		void bAdd_Click(object sender, EventArgs e)

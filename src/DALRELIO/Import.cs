@@ -299,6 +299,7 @@ namespace DALRELIO
             }
             textBox1.Text = pathentrada;
             textBox2.Text = pathsalida;
+            lBfrm.Items.Clear();
             DirectoryInfo di = new DirectoryInfo(pathentrada);
             foreach (FileInfo fi in di.GetFiles("*.frm"))
             {

@@ -836,6 +836,7 @@ namespace DALRELIO
 							(ct as TextBox).Text="";
 						}
 			}
+			m.Dispose();
 		}
 
 		private void button5_Click(object sender, System.EventArgs e)
@@ -854,6 +855,7 @@ namespace DALRELIO
 							(ct as TextBox).Text="";
 						}
 			}
+			m.Dispose();
 		}
 
 		private void ntabla_ValueChanged(object sender, System.EventArgs e)

@@ -86,15 +86,19 @@ namespace DALRELIO.Tests
 			Assert.Equal(new Size(a[0].Height, a[0].Width), a[1].Size);
 		}
 
-		[Fact]
-		public void ElDialogoRehusaUnEan13ConLetra()
+		[Theory]
+		[InlineData("10", "59012341234A")]	// EAN-13 with a letter
+		[InlineData("", "590123412345")]	// height box cleared
+		[InlineData("70000", "590123412345")]	// height over 65535
+		public void ElDialogoRehusaLosDatosMalos(string altura, string texto)
 		{
 			MainWindow.barras_obj = new MainWindow.rec_barras { altura = 10, dir = 1, textofijo = "", composite = "", atri1 = 1, atri2 = 1 };
 			string aviso = null;
 			bool abierto = false;
 			Cuando<Barras>(b =>
 			{
-				Pon(b, 4, "59012341234A");
+				Pon(b, 4, texto);
+				Ventana.Campo<TextBox>(b, "tBaltura").Text = altura;
 				Cuando<Aviso>(a => { aviso = Ventana.Campo<TextBox>(a, "textBox1").Text; a.Close(); });
 				Ventana.Campo<Button>(b, "button1").PerformClick();
 				abierto = b.Visible;

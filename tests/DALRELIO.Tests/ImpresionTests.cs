@@ -137,6 +137,65 @@ namespace DALRELIO.Tests
 		}
 
 		[Fact]
+		public void UnaFuenteDeNombreLargoSeVuelveACargar()
+		{
+			MainWindow w = Configura(Ventana.Abre());
+			int k = Array.IndexOf(MainWindow.fileTTF, "DejaVuSans");
+			string nombre = MainWindow.nameTTF[k], largo = "DejaVu Sans with a display name over 36 chars";
+			MainWindow.nameTTF[k] = largo;
+			int r = -1;
+			Dialogos.Con(() => { using (CargaFont cf = new CargaFont()) r = cf.ShowDialog(); }, f =>
+			{
+				if (!(f is CargaFont)) return false;
+				Ventana.Llama(f, "bAdd_Click", null, EventArgs.Empty);
+				Campo<ListBox>(f, "lBfont").SelectedIndex = k;
+				// The second load reads the font file again by the name chosen.
+				Ventana.Llama(f, "button2_Click", null, EventArgs.Empty);
+				Ventana.Llama(f, "button2_Click", null, EventArgs.Empty);
+				f.DialogResult = DialogResult.OK;
+				return true;
+			});
+			MainWindow.nameTTF[k] = nombre;
+			Assert.Equal(0, r);
+			Assert.Equal(new[] { largo.Substring(0, 36), largo.Substring(0, 36) }, impresora.Fuentes.Select(f => f.Nombre));
+			w.Close();
+		}
+
+		[Fact]
+		public void UnFalloAlCargarLaFuenteSeAvisaYDevuelveLosBotones()
+		{
+			MainWindow w = Configura(Ventana.Abre());
+			bool activo = false;
+			string aviso = null;
+			Dialogos.Con(() => { using (CargaFont cf = new CargaFont()) cf.ShowDialog(); }, f =>
+			{
+				if (!(f is CargaFont)) return false;
+				// As button2_Click leaves the dialog while the worker sends, which then throws.
+				Campo<Button>(f, "button2").Enabled = false;
+				typeof(CargaFont).GetField("antesdeenviar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, true);
+				typeof(CargaFont).GetField("backgroundWorker1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, new System.ComponentModel.BackgroundWorker());
+				Timer si = new Timer { Interval = 200 };
+				si.Tick += delegate
+				{
+					foreach (Aviso a in Application.OpenForms.OfType<Aviso>().Where(a => a.Visible).ToList())
+					{
+						aviso = Campo<TextBox>(a, "textBox1").Text;
+						a.DialogResult = DialogResult.OK;
+					}
+				};
+				si.Start();
+				Ventana.Llama(f, "backgroundWorker1_RunWorkerCompleted", null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, new IOException("cut"), false));
+				si.Dispose();
+				activo = Campo<Button>(f, "button2").Enabled;
+				f.DialogResult = DialogResult.OK;
+				return true;
+			});
+			Assert.True(activo);
+			Assert.Contains(MainWindow.marcadores[0].sconexion, aviso);
+			w.Close();
+		}
+
+		[Fact]
 		public void BorrarVaciaLaListaDeFuentes()
 		{
 			using (TcpClient c = new TcpClient("127.0.0.1", impresora.Puerto))
