@@ -105,6 +105,12 @@ namespace DALRELIO
 					string outPcxStr = folder + "\\jds7aux.pcx";
 					MainWindow.Grabar_PCX(bmpPath, outPcxStr);
 					System.IO.File.Delete(bmpPath);
+					templateImage.Dispose();
+					graphics.Dispose();
+					image.Dispose();
+					brush.Dispose();
+					font.Dispose();
+					privateFontCollection.Dispose();
 					return true;
 				}
 				return false;
@@ -238,6 +244,7 @@ namespace DALRELIO
 			{
 				SolidBrush brush;
 				Font font;
+				PrivateFontCollection privateFontCollection = null;
 				if (this.font != byte.MaxValue)
 				{
 					// Font 3 is stored back as 1. This changes the object's field, so the next
@@ -255,7 +262,7 @@ namespace DALRELIO
 				}
 				else
 				{
-					PrivateFontCollection privateFontCollection = new PrivateFontCollection();
+					privateFontCollection = new PrivateFontCollection();
 					string fileName = NombreTTF(namefont);
 					privateFontCollection.AddFontFile(fileName);
 					bool hasRegular = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Regular);
@@ -418,12 +425,22 @@ namespace DALRELIO
 					int y = MainWindow.regla;
 					int x2 = (int)MainWindow.MmToScreenX(startpoint.X);
 					int y2 = 800;
-					g.DrawLine(new Pen(Color.Red, 1f), x, y, x2, y2);
+					Pen pen = new Pen(Color.Red, 1f);
+					g.DrawLine(pen, x, y, x2, y2);
 					x = MainWindow.regla;
 					y = (int)MainWindow.MmToScreenY(startpoint.Y);
 					x2 = 1200;
 					y2 = (int)MainWindow.MmToScreenY(startpoint.Y);
-					g.DrawLine(new Pen(Color.Red, 1f), x, y, x2, y2);
+					g.DrawLine(pen, x, y, x2, y2);
+					pen.Dispose();
+				}
+				graphics.Dispose();
+				image.Dispose();
+				brush.Dispose();
+				font.Dispose();
+				if (privateFontCollection != null)
+				{
+					privateFontCollection.Dispose();
 				}
 			}
 

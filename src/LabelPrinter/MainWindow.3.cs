@@ -89,6 +89,7 @@ namespace DALRELIO
             {
                 SolidBrush nBrush;
                 Font pfont;
+                System.Drawing.Text.PrivateFontCollection ttfpfc = null;
 
                 if (font != 255)       // fuente de sistema
                 {
@@ -104,7 +105,7 @@ namespace DALRELIO
                 }
                 else  // fuente TTF
                 {
-                    System.Drawing.Text.PrivateFontCollection ttfpfc = new System.Drawing.Text.PrivateFontCollection();
+                    ttfpfc = new System.Drawing.Text.PrivateFontCollection();
                     string namefile = NombreTTF(namefont);
                     ttfpfc.AddFontFile(namefile);
 
@@ -199,7 +200,8 @@ namespace DALRELIO
 
                 // w and h are unscaled. The bitmap is drawn at zoom 2 density and stretched into
                 // r, so zoom never changes the layout of the text inside it.
-                Image imageobsoluta = new Bitmap(w, h);
+                // An empty paragraph measures 0 wide; a bitmap needs at least one pixel.
+                Image imageobsoluta = new Bitmap(Math.Max(w, 1), h);
                 Graphics gobsoluta = Graphics.FromImage(imageobsoluta);
 
                 // In reverse mode the background takes the colour the text would otherwise have
@@ -298,6 +300,7 @@ namespace DALRELIO
                 {
                     Pen mipen = new Pen(Color.LightGray);
                     g.DrawRectangle(mipen, r.X, r.Y, r.Width, r.Height);
+                    mipen.Dispose();
                 }
 
                 if (isnew || selected)
@@ -305,7 +308,13 @@ namespace DALRELIO
                     Pen mipen = new Pen(Color.Red);
                     g.DrawLine(mipen, r.X, regla, r.X, 800);
                     g.DrawLine(mipen, regla, r.Y, 1200, r.Y);
+                    mipen.Dispose();
                 }
+                gobsoluta.Dispose();
+                imageobsoluta.Dispose();
+                nBrush.Dispose();
+                pfont.Dispose();
+                if (ttfpfc != null) ttfpfc.Dispose();
             }
 
             public void CambiaEndpoint(Point endpoint)
@@ -764,7 +773,11 @@ namespace DALRELIO
                 catch
                 {
                     if (abcnet1.Status != "OK")
+                    {
+                        ((System.ComponentModel.Component)abcnet1).Dispose();
+                        FontX.Dispose();
                         return;
+                    }
                 }
                 abcnet1.Barcode(g);
 
@@ -792,6 +805,7 @@ namespace DALRELIO
                     Pen mipen = new Pen(Color.Red);
                     g.DrawLine(mipen, MmToScreenX(Rect.Left), regla, MmToScreenX(Rect.Left), 800);
                     g.DrawLine(mipen, regla, MmToScreenY(Rect.Top), 1200, MmToScreenY(Rect.Top));
+                    mipen.Dispose();
                 }
 
                 // Unlike a paragraph, the size is taken from the last render every time, so
@@ -806,11 +820,13 @@ namespace DALRELIO
 
             public void CambiaX(int X)
             {
+                startpoint.X += X;
                 Rect.X += X;
             }
 
             public void CambiaY(int Y)
             {
+                startpoint.Y += Y;
                 Rect.Y += Y;
             }
 
@@ -829,10 +845,10 @@ namespace DALRELIO
                 if (selected || selected_M)
                 {
                     if (Rect.X + movepoint.X < 0)
-                        movepoint.X = Rect.X;
+                        movepoint.X = -Rect.X;
 
                     if (Rect.Y + movepoint.Y < 0)
-                        movepoint.Y = Rect.Y;
+                        movepoint.Y = -Rect.Y;
 
                     startpoint.X += movepoint.X;
                     Rect.X = Rect.X + movepoint.X;

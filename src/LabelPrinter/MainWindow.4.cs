@@ -441,6 +441,13 @@ namespace DALRELIO
 				auxpath2 = autopath + "\\jds7aux.pcx";
 				Grabar_PCX(auxpath1, auxpath2);
 				File.Delete(auxpath1);
+				tbmp.Dispose();
+				bimg.Dispose();
+				g.Dispose();
+				img.Dispose();
+				tbrush.Dispose();
+				tfont.Dispose();
+				fontcoll.Dispose();
 
 	 			return true;
 			}

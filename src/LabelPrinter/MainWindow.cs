@@ -519,8 +519,8 @@ namespace DALRELIO
                 Rectangle r4 = new Rectangle(r.X - 1, r.Y + r.Height - 1, 2, 2);
                 Rectangle r5 = new Rectangle(r.X + 1, r.Y - 1, r.Width - 2, 2);
                 Rectangle r6 = new Rectangle(r.X + 1, r.Y + r.Height - 1, r.Width - 1, 2);
-                Rectangle r7 = new Rectangle(r.X - 1, r.Y + 1, 2, r.Y + r.Height - 2);
-                Rectangle r8 = new Rectangle(r.X + r.Width - 1, r.Y + 1, 2, r.Y + r.Height - 2);
+                Rectangle r7 = new Rectangle(r.X - 1, r.Y + 1, 2, r.Height - 2);
+                Rectangle r8 = new Rectangle(r.X + r.Width - 1, r.Y + 1, 2, r.Height - 2);
 
                 if (tipo == 1)
                 {
@@ -771,6 +771,8 @@ namespace DALRELIO
 
             linea = "";
             totaltexto = parrafo_obj.textofijo;
+            // The loop below cuts each line at a '\n' or a space: the last line needs its '\n' too.
+            if (!totaltexto.EndsWith("\n")) totaltexto += "\n";
 
             // Font 0xff means a named system font. Any other value selects private family 0 for
             // font 0 and family 1 otherwise, with a style taken from the style table.
@@ -912,7 +914,7 @@ namespace DALRELIO
                     // At most lmax lines are stored; any text after that is dropped. Unused slots
                     // are set to null so that drawing stops at the first empty one.
                     if (nEsp < MainWindow.lmax - 1) nEsp++;
-                    else sigue = true;
+                    else { nEsp++; sigue = true; }
                 }
                 else
                 {
@@ -922,6 +924,7 @@ namespace DALRELIO
 
             for (int a = nEsp; a < MainWindow.lmax; a++)
                 parrafo_obj.tparrafo[a] = null;
+            drawFont.Dispose();
         }
 
         /// <summary>
@@ -1006,6 +1009,7 @@ namespace DALRELIO
                                                   parrafo_obj.tparrafo[i];
                 }
             }
+            drawFont.Dispose();
         }
 
         /// <summary>

@@ -168,8 +168,11 @@ namespace DALRELIO.Tests
 			Assert.False(Forma(1).Seleccionado());
 			Arrastra(w, 5, 35, 10, 40);
 			Assert.Equal(new Rectangle(10, 25, 40, 30), Forma(3).Area());
-			// The logo's lower right handle makes it larger, keeping its proportion.
+			// The logo's lower right handle makes it larger, keeping its proportion; below the
+			// logo its left edge has no handle.
 			Clic(w, 75, 47);
+			Raton(w, "pDib_MouseMove", 70, 55);
+			Assert.Equal(Cursors.Default, Ventana.Campo<PictureBox>(w, "canvasBox").Cursor);
 			Raton(w, "pDib_MouseMove", 80, 50);
 			Arrastra(w, 80, 50, 84, 54);
 			Assert.Equal(new Rectangle(70, 45, 18, 9), Forma(4).Area());
@@ -182,6 +185,28 @@ namespace DALRELIO.Tests
 			Assert.True((bool)Ventana.Llama(w, "Seleccion", true));
 			Assert.True(Forma(4).Seleccionado() && Forma(1).Seleccionado_M());
 			Lienzo(w, "seleccion");
+			Cierra(w);
+		}
+
+		// A barcode taken by the rubber band goes along when the frame's left edge is dragged:
+		// where it is drawn and sent (its start point) with its box.
+		[Fact]
+		public void UnCodigoSeleccionadoSigueAlBordeDelRecuadro()
+		{
+			MainWindow w = Dibuja();
+			Ventana.Llama(w, "Inicializa_Barras");
+			MainWindow.barras_obj.tipo = 4;
+			MainWindow.barras_obj.textofijo = "590123412345";
+			Pon(w, "comando", (byte)8);
+			Clic(w, 50, 52);
+			Lienzo(w, "codigo");
+			Arrastra(w, 48, 51, 80, 70);
+			Clic(w, 5, 35);
+			Raton(w, "pDib_MouseMove", 5, 35);
+			Arrastra(w, 5, 35, 3, 35);
+			Assert.Equal(new Rectangle(3, 20, 42, 30), Forma(3).Area());
+			Assert.Equal(48, Forma(5).Area().X);
+			Assert.Equal(48, Forma(5).Copia(0, 0).Area().X);
 			Cierra(w);
 		}
 

@@ -36,6 +36,11 @@ namespace DALRELIO.Tests
 					Ventana.Llama(w, "Inicializa_Hora");
 					MainWindow.hora_obj.contenido[0] = 1;
 					return 7;
+				case "barras":
+					Ventana.Llama(w, "Inicializa_Barras");
+					MainWindow.barras_obj.tipo = 4;
+					MainWindow.barras_obj.textofijo = "590123412345";
+					return 8;
 			}
 			int clase = Clase(tipo);
 			Ventana.Llama(w, "Inicializa_Texto", clase == 0 || clase == 13 ? -1 : clase);
@@ -91,10 +96,12 @@ namespace DALRELIO.Tests
 			Ventana.Llama(w, handler, w, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
 		}
 
-		// Places the element at (10 mm, 20 mm) as the program does.
-		static MainWindow.IShape Coloca(MainWindow w, string tipo)
+		// Places the element at (10 mm, 20 mm) as the program does; a paragraph with the text given.
+		static MainWindow.IShape Coloca(MainWindow w, string tipo, string parrafo = null)
 		{
 			typeof(MainWindow).GetField("comando", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(w, Prepara(w, tipo));
+			if (parrafo != null)
+				MainWindow.parrafo_obj.textofijo = parrafo;
 			Raton(w, "pDib_MouseDown", 10, 20);
 			Raton(w, "pDib_MouseUp", 70, 30);
 			return (MainWindow.IShape)MainWindow.shapes[MainWindow.shapes.Count - 1];
@@ -216,7 +223,7 @@ namespace DALRELIO.Tests
 			return System.Text.RegularExpressions.Regex.Match(r, ";( *)AB\r").Groups[1].Length;
 		}
 
-		[Theory, InlineData("fijo"), InlineData("fecha"), InlineData("hora"), InlineData("turno")]
+		[Theory, InlineData("fijo"), InlineData("fecha"), InlineData("hora"), InlineData("turno"), InlineData("parrafo"), InlineData("barras")]
 		public void MoverContraElBordeSeParaEnCero(string tipo)
 		{
 			MainWindow w = Ventana.Abre();
@@ -226,6 +233,25 @@ namespace DALRELIO.Tests
 			Raton(w, "pDib_MouseDown", 12, 22);
 			Raton(w, "pDib_MouseMove", -4, 22);
 			Assert.Equal(new Point(0, 20), s.Area().Location);
+			Cierra(w);
+		}
+
+		// An empty paragraph, a word wider than the box with no '\n' after it, and exactly lmax
+		// lines: each is placed and painted, its last line kept.
+		public static TheoryData<string, int, string> Parrafos = new TheoryData<string, int, string>
+		{
+			{ "", 0, "" }, { new string('W', 40), 0, new string('W', 40) },
+			{ string.Concat(Enumerable.Range(1, MainWindow.lmax).Select(i => i + "\n")), MainWindow.lmax - 1, MainWindow.lmax.ToString() },
+		};
+
+		[Theory, MemberData(nameof(Parrafos))]
+		public void ElParrafoGuardaCadaLinea(string texto, int linea, string esperada)
+		{
+			MainWindow w = Ventana.Abre();
+			Ventana.NuevaEtiqueta(w, 100, 60);
+			Coloca(w, "parrafo", texto).RellenaObj();
+			GraficosTests.Lienzo(w, "parrafo-" + linea);
+			Assert.Equal(esperada, MainWindow.parrafo_obj.tparrafo[linea]);
 			Cierra(w);
 		}
 
