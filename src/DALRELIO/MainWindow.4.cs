@@ -209,21 +209,21 @@ public partial class MainWindow: Form {
             GCHandle.Alloc(tt0377, GCHandleType.Pinned); GCHandle.Alloc(tt0005, GCHandleType.Pinned); GCHandle.Alloc(tt0003, GCHandleType.Pinned);
             fixed (byte* p = tt0377) {
                 fonts = 0;
-                PrivateFonts.AddMemoryFont((IntPtr)p, Properties.Resources.TT0377M_.Length);
+                PrivateFonts.AddMemoryFont((IntPtr)p, tt0377.Length);
                 // Registering with GDI as well as the private collection lets GDI text calls find
                 // the font too; fonts is an out count filled in by the call, so the value set just
                 // before is overwritten.
-                AddFontMemResourceEx((IntPtr)p, (uint)Properties.Resources.TT0377M_.Length, IntPtr.Zero, ref fonts);
+                AddFontMemResourceEx((IntPtr)p, (uint)tt0377.Length, IntPtr.Zero, ref fonts);
             }
             fixed (byte* p = tt0005) {
                 fonts = 1;
-                PrivateFonts.AddMemoryFont((IntPtr)p, Properties.Resources.tt0005c_.Length);
-                AddFontMemResourceEx((IntPtr)p, (uint)Properties.Resources.tt0005c_.Length, IntPtr.Zero, ref fonts);
+                PrivateFonts.AddMemoryFont((IntPtr)p, tt0005.Length);
+                AddFontMemResourceEx((IntPtr)p, (uint)tt0005.Length, IntPtr.Zero, ref fonts);
             }
             fixed (byte* p = tt0003) {
                 fonts = 1;
-                PrivateFonts.AddMemoryFont((IntPtr)p, Properties.Resources.tt0003c_.Length);
-                AddFontMemResourceEx((IntPtr)p, (uint)Properties.Resources.tt0003c_.Length, IntPtr.Zero, ref fonts);
+                PrivateFonts.AddMemoryFont((IntPtr)p, tt0003.Length);
+                AddFontMemResourceEx((IntPtr)p, (uint)tt0003.Length, IntPtr.Zero, ref fonts);
             }
         } catch {
             MessageBox.Show("Font does not correctly appear");

@@ -425,14 +425,12 @@ namespace DALRELIO
 					int y = MainWindow.regla;
 					int x2 = (int)MainWindow.MmToScreenX(startpoint.X);
 					int y2 = 800;
-					Pen pen = new Pen(Color.Red, 1f);
-					g.DrawLine(pen, x, y, x2, y2);
+					g.DrawLine(Pens.Red, x, y, x2, y2);
 					x = MainWindow.regla;
 					y = (int)MainWindow.MmToScreenY(startpoint.Y);
 					x2 = 1200;
 					y2 = (int)MainWindow.MmToScreenY(startpoint.Y);
-					g.DrawLine(pen, x, y, x2, y2);
-					pen.Dispose();
+					g.DrawLine(Pens.Red, x, y, x2, y2);
 				}
 				graphics.Dispose();
 				image.Dispose();
