@@ -286,7 +286,7 @@ namespace DALRELIO
                     case 5:
                     case 6:        
                         cBratio.Enabled = true;
-                        cBratio.SelectedIndex = (int) bobj.ratio;
+                        cBratio.SelectedIndex = bobj.ratio;
                         break;
 
                   default:    break;
@@ -326,7 +326,7 @@ namespace DALRELIO
             // Databar list, makes the setter throw, so index 1 is used instead.
             try
             {
-                cBbfina.SelectedIndex = (int)bobj.bfina;
+                cBbfina.SelectedIndex = bobj.bfina;
             }
             catch
             {

@@ -356,7 +356,6 @@ namespace DALRELIO {
 			for (int i = 0; i < 20; i++) {
 				m = cm[ncm].clase[i];
 				if (m != 0) {
-					s = "";
 					s = sconte[m - 1];  // Muestra el campo.
 					switch (m) {
 						case 7:		// Fnc1 no muestra nada. 

@@ -94,8 +94,7 @@ namespace DALRELIO
 			// Gives the device time to answer "C00" before its status is read.
 			Thread.Sleep(1200); // 1200
 			
-			MainWindow.rec_status recibe = new MainWindow.rec_status();
-			recibe = MainWindow.Status();
+			MainWindow.rec_status recibe = MainWindow.Status();
 			if (recibe.error != 0)
 				return recibe.error;
 			
@@ -325,18 +324,9 @@ namespace DALRELIO
 				
 			}
 			
-			Point pp11 = pictureBox1.Location;
-			Point pp12 = new Point(pp11.X, pictureBox1.Location.Y + pictureBox1.Height);
-						
-			string testString1;
-			testString1="ABCDEabcde012345";
+			string testString1="ABCDEabcde012345";
 			
 			Size testSize1 = TextRenderer.MeasureText(testString1, fontdibuja);
-			
-			int celapix  = fontdibuja.FontFamily.GetCellAscent(fontdibuja.Style);
-			int celdpix  = fontdibuja.FontFamily.GetCellDescent(fontdibuja.Style);
-			float heightA = celapix*testSize1.Height/(celapix+celdpix);
-			float heightB = celdpix*testSize1.Height/(celapix+celdpix);
 			
 			// The sample is drawn anti-aliased into a bitmap sized by MeasureText, then copied to
 			// the picture box at its origin.
@@ -352,8 +342,7 @@ namespace DALRELIO
 			g1.DrawString(testString1, fontdibuja, drawBrush, new Point(0, 0));
 			
 			
-			double w1 = testSize1.Width;
-			Rectangle rc1 = new Rectangle(0, 0, (int)w1, testSize1.Height);
+			Rectangle rc1 = new Rectangle(0, 0, testSize1.Width, testSize1.Height);
 
 			e.Graphics.DrawImage(image1, rc1);
 			g1.Dispose();

@@ -430,7 +430,7 @@ public partial class MainWindow: Form {
                     // plus the record's own offset; each record read moves the stream here, so the
                     // loop continues from this position rather than from the next record.
                     fs.Position = tableDir.uOffset + record.uStringOffset + header.uStorageOffset;
-                    byte[] name = br.ReadBytes((int)record.uStringLength);
+                    byte[] name = br.ReadBytes(record.uStringLength);
                     if (name.Length != 0) {
                         fs.Close();
                         // Strings on platform 3 are UTF-16 big endian, two bytes per character, so
@@ -657,14 +657,14 @@ public partial class MainWindow: Form {
             if ( 0 == Rect.Height ) {
                 tmp = Rect.Y;
                 Rect.Y = Rect.X;
-                Rect.X = (Int32)MainWindow.labelwidth - tmp;
+                Rect.X = MainWindow.labelwidth - tmp;
                 Rect.Height = Rect.Width;
                 Rect.Width = 0;
             } else {
                 tmp = Rect.X;
                 // The vertical line's bottom end becomes the left end of the horizontal line,
                 // measured from the label's width.
-                Rect.X = (Int32)MainWindow.labelwidth - (Rect.Y + Rect.Height);
+                Rect.X = MainWindow.labelwidth - (Rect.Y + Rect.Height);
                 Rect.Y = tmp;
                 Rect.Width = Rect.Height;
                 Rect.Height = 0;
@@ -839,7 +839,7 @@ public partial class MainWindow: Form {
             int tmp = Rect.X;
             // The new X is the label width less the frame's old bottom edge, and it is clamped at
             // zero; for example Y = 10 and height 30 on a 100 mm label gives X = 60.
-            Rect.X = (Int32)MainWindow.labelwidth - (Rect.Y + Rect.Height);
+            Rect.X = MainWindow.labelwidth - (Rect.Y + Rect.Height);
             if (Rect.X < 0) Rect.X = 0;
             Rect.Y = tmp;
             tmp = Rect.Width;

@@ -27,7 +27,7 @@ namespace DALRELIO
                     fonttype = font;
                     // Font 2 shares family 1 with font 1 but keeps its own entry in style.
                     if (fonttype == 2) fonttype = 1;
-                    mifont = new Font(PrivateFonts.Families[fonttype], (float)(altura * 2), style[font]);
+                    mifont = new Font(PrivateFonts.Families[fonttype], altura * 2, style[font]);
                 }
                 else
                 {
@@ -43,11 +43,11 @@ namespace DALRELIO
                     resu = pfc.Families[0].IsStyleAvailable(FontStyle.Underline);
                     // The first style the family supports is used, in this order: Regular, Bold,
                     // Italic, Strikeout, Underline.
-                    if (res) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Regular);
-                    else if (resb) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Bold);
-                    else if (resi) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Italic);
-                    else if (ress) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Strikeout);
-                    else if (resu) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Underline);
+                    if (res) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Regular);
+                    else if (resb) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Bold);
+                    else if (resi) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Italic);
+                    else if (ress) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Strikeout);
+                    else if (resu) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Underline);
                     else
                     {
 
@@ -55,11 +55,11 @@ namespace DALRELIO
                         {
                             // If the family reports none of those styles, Bold|Italic is tried. If
                             // that throws, the first built-in family is used instead.
-                            mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Bold | FontStyle.Italic);
+                            mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Bold | FontStyle.Italic);
                         }
                         catch
                         {
-                            mifont = new Font(PrivateFonts.Families[0], (float)(altura * 2), FontStyle.Bold | FontStyle.Italic);
+                            mifont = new Font(PrivateFonts.Families[0], altura * 2, FontStyle.Bold | FontStyle.Italic);
                         }
                     }
 
@@ -83,8 +83,8 @@ namespace DALRELIO
                 float espera = d * TamanoTexto.Height / (a + d);
                 // The ascent and descent shares are scaled by the current zoom factor. They are
                 // used to keep the baseline at startpoint in every direction.
-                int al = (int)(alturatexto * mult[(int)zoom]);
-                int en = (int)(espera * mult[(int)zoom]);
+                int al = (int)(alturatexto * mult[zoom]);
+                int en = (int)(espera * mult[zoom]);
                 Image TextImage = new Bitmap(TamanoTexto.Width, TamanoTexto.Height);
                 Graphics auxg = Graphics.FromImage(TextImage);
                 if (Reversed != 0)
@@ -101,7 +101,7 @@ namespace DALRELIO
                 double menos;
                 // anchura is a width percentage applied on top of the zoom. For example, anchura
                 // 100, a measured width of 200 and mult 1.5 give 300 screen pixels.
-                menos = ((double)this.anchura / 100) * TamanoTexto.Width * mult[(int)zoom];
+                menos = ((double)this.anchura / 100) * TamanoTexto.Width * mult[zoom];
                 this.Rect.Width = PixelsToMm((int)menos);
                 this.Rect.Height = PixelsToMm(TamanoTexto.Height);
                 Rectangle DestRectangle;
@@ -111,12 +111,12 @@ namespace DALRELIO
                     // pushed below it. startpoint is rewritten too, so the stored position follows
                     // the clamped one.
                     if (drawpoint.Y - al < regla && vScrollValue == 0) { drawpoint.Y = regla + al; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)menos, (int)(TamanoTexto.Height * mult[(int)zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
                 }
                 else if (dir == 2)
                 {
                     if (drawpoint.X - en < regla && hScrollValue == 0) { drawpoint.X = regla + en; this.startpoint.X = ajusta_mmX(drawpoint.X); }
-                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[(int)zoom]), (int)menos);
+                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
                     // The bitmap is rotated only after the text is drawn on it. Its width and
                     // height then swap, to match the tall DestRectangle.
                     TextImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
@@ -127,7 +127,7 @@ namespace DALRELIO
                     // right of the ruler.
                     if (drawpoint.X - (int)menos < regla && hScrollValue == 0) { drawpoint.X = regla + (int)menos; this.startpoint.X = ajusta_mmX(drawpoint.X); }
                     if (drawpoint.Y - en < regla && vScrollValue == 0) { drawpoint.Y = regla + en; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - (int)menos, drawpoint.Y - en, (int)menos, (int)(TamanoTexto.Height * mult[(int)zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X - (int)menos, drawpoint.Y - en, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
                     TextImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
                 }
                 else
@@ -136,7 +136,7 @@ namespace DALRELIO
                     // against the top ruler.
                     if (drawpoint.X - al < regla && hScrollValue == 0) { drawpoint.X = regla + al; this.startpoint.X = ajusta_mmX(drawpoint.X); }
                     if (drawpoint.Y - (int)menos < regla && vScrollValue == 0) { drawpoint.Y = (int)menos + regla; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)menos, (int)(TamanoTexto.Height * mult[(int)zoom]), (int)menos);
+                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)menos, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
                     TextImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
                 g.DrawImage(TextImage, DestRectangle);
@@ -151,8 +151,8 @@ namespace DALRELIO
                 {
                     // Red guides pass through startpoint for a new or selected field. They run to
                     // fixed pixel ends of 800 and 1200.
-                    g.DrawLine(Pens.Red, MmToScreenX(startpoint.X), (int)regla, MmToScreenX(startpoint.X), 800);
-                    g.DrawLine(Pens.Red, (int)regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
+                    g.DrawLine(Pens.Red, MmToScreenX(startpoint.X), regla, MmToScreenX(startpoint.X), 800);
+                    g.DrawLine(Pens.Red, regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
                 }
             }
 
@@ -185,10 +185,10 @@ namespace DALRELIO
             {
                 if ((selected || selected_M) == true)
                 {
-                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = -(int)this.Rect.X;
-                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = -(int)this.Rect.Y;
+                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = -this.Rect.X;
+                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = -this.Rect.Y;
                     startpoint.X += movepoint.X;
-                    this.Rect.X = (int)(this.Rect.X + movepoint.X);
+                    this.Rect.X = this.Rect.X + movepoint.X;
                     startpoint.Y += movepoint.Y;
                     this.Rect.Y += movepoint.Y;
                 }
@@ -206,7 +206,7 @@ namespace DALRELIO
                 int temp;
                 temp = startpoint.Y;
                 startpoint.Y = startpoint.X;
-                startpoint.X = (int)labelwidth - temp;
+                startpoint.X = labelwidth - temp;
                 temp = Rect.Height;
                 Rect.Height = Rect.Width;
                 Rect.Width = temp;
@@ -604,7 +604,7 @@ namespace DALRELIO
 
                     fonttype = font;
                     if (fonttype == 2) fonttype = 1;
-                    mifont = new Font(PrivateFonts.Families[fonttype], (float)(altura * 2), style[font]);
+                    mifont = new Font(PrivateFonts.Families[fonttype], altura * 2, style[font]);
                 }
                 else
                 {
@@ -617,21 +617,21 @@ namespace DALRELIO
                     resi = pfc.Families[0].IsStyleAvailable(FontStyle.Italic);
                     ress = pfc.Families[0].IsStyleAvailable(FontStyle.Strikeout);
                     resu = pfc.Families[0].IsStyleAvailable(FontStyle.Underline);
-                    if (res) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Regular);
-                    else if (resb) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Bold);
-                    else if (resi) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Italic);
-                    else if (ress) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Strikeout);
-                    else if (resu) mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Underline);
+                    if (res) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Regular);
+                    else if (resb) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Bold);
+                    else if (resi) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Italic);
+                    else if (ress) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Strikeout);
+                    else if (resu) mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Underline);
                     else
                     {
 
                         try
                         {
-                            mifont = new Font(pfc.Families[0], (float)(altura * 2), FontStyle.Bold | FontStyle.Italic);
+                            mifont = new Font(pfc.Families[0], altura * 2, FontStyle.Bold | FontStyle.Italic);
                         }
                         catch
                         {
-                            mifont = new Font(PrivateFonts.Families[0], (float)(altura * 2), FontStyle.Bold | FontStyle.Italic);
+                            mifont = new Font(PrivateFonts.Families[0], altura * 2, FontStyle.Bold | FontStyle.Italic);
                         }
                     }
 
@@ -647,8 +647,8 @@ namespace DALRELIO
                 // Integer ascent share of the measured height, as in the date field.
                 float alturatexto = a * TamanoTexto.Height / (a + d);
                 float espera = d * TamanoTexto.Height / (a + d);
-                int al = (int)(alturatexto * mult[(int)zoom]);
-                int en = (int)(espera * mult[(int)zoom]);
+                int al = (int)(alturatexto * mult[zoom]);
+                int en = (int)(espera * mult[zoom]);
                 Image TextImage = new Bitmap(TamanoTexto.Width, TamanoTexto.Height);
                 Graphics auxg = Graphics.FromImage(TextImage);
                 if (reverse != 0)
@@ -662,7 +662,7 @@ namespace DALRELIO
                 // The shift left by half the height trims the renderer's leading space.
                 auxg.DrawString(Display(), mifont, brush, new Point(-(this.altura / 2), 0));
                 double menos;
-                menos = ((double)this.anchura / 100) * TamanoTexto.Width * mult[(int)zoom];
+                menos = ((double)this.anchura / 100) * TamanoTexto.Width * mult[zoom];
                 this.Rect.Width = PixelsToMm((int)menos);
                 this.Rect.Height = PixelsToMm(TamanoTexto.Height);
                 Rectangle DestRectangle;
@@ -671,26 +671,26 @@ namespace DALRELIO
                     // While the view is not scrolled, text is clamped below the ruler and
                     // startpoint is rewritten to match.
                     if (drawpoint.Y - al < regla && vScrollValue == 0) { drawpoint.Y = regla + al; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)menos, (int)(TamanoTexto.Height * mult[(int)zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
                 }
                 else if (dir == 2)
                 {
                     if (drawpoint.X - en < regla && hScrollValue == 0) { drawpoint.X = regla + en; this.startpoint.X = ajusta_mmX(drawpoint.X); }
-                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[(int)zoom]), (int)menos);
+                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
                     TextImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 }
                 else if (dir == 3)
                 {
                     if (drawpoint.X - (int)menos < regla && hScrollValue == 0) { drawpoint.X = regla + (int)menos; this.startpoint.X = ajusta_mmX(drawpoint.X); }
                     if (drawpoint.Y - en < regla && vScrollValue == 0) { drawpoint.Y = regla + en; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - (int)menos, drawpoint.Y - en, (int)menos, (int)(TamanoTexto.Height * mult[(int)zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X - (int)menos, drawpoint.Y - en, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
                     TextImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
                 }
                 else
                 {
                     if (drawpoint.X - al < regla && hScrollValue == 0) { drawpoint.X = regla + al; this.startpoint.X = ajusta_mmX(drawpoint.X); }
                     if (drawpoint.Y - (int)menos < regla && vScrollValue == 0) { drawpoint.Y = (int)menos + regla; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)menos, (int)(TamanoTexto.Height * mult[(int)zoom]), (int)menos);
+                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)menos, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
                     TextImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
                 g.DrawImage(TextImage, DestRectangle);
@@ -702,8 +702,8 @@ namespace DALRELIO
                 // Red guides through startpoint, to fixed pixel ends of 800 and 1200.
                 if (isnew == true || selected == true)
                 {
-                    g.DrawLine(Pens.Red, MmToScreenX(startpoint.X), (int)regla, MmToScreenX(startpoint.X), 800);
-                    g.DrawLine(Pens.Red, (int)regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
+                    g.DrawLine(Pens.Red, MmToScreenX(startpoint.X), regla, MmToScreenX(startpoint.X), 800);
+                    g.DrawLine(Pens.Red, regla, MmToScreenY(startpoint.Y), 1200, MmToScreenY(startpoint.Y));
                 }
             }
 
@@ -735,10 +735,10 @@ namespace DALRELIO
             {
                 if ((selected || selected_M) == true)
                 {
-                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = -(int)this.Rect.X;
-                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = -(int)this.Rect.Y;
+                    if ((this.Rect.X + movepoint.X) < 0) movepoint.X = -this.Rect.X;
+                    if ((this.Rect.Y + movepoint.Y) < 0) movepoint.Y = -this.Rect.Y;
                     startpoint.X += movepoint.X;
-                    this.Rect.X = (int)(this.Rect.X + movepoint.X);
+                    this.Rect.X = this.Rect.X + movepoint.X;
                     startpoint.Y += movepoint.Y;
                     this.Rect.Y += movepoint.Y;
                 }
@@ -755,7 +755,7 @@ namespace DALRELIO
                 int temp;
                 temp = startpoint.Y;
                 startpoint.Y = startpoint.X;
-                startpoint.X = (int)labelwidth - temp;
+                startpoint.X = labelwidth - temp;
                 temp = Rect.Height;
                 Rect.Height = Rect.Width;
                 Rect.Width = temp;

@@ -97,7 +97,7 @@ namespace DALRELIO
 				dir++;
 				if (dir > 4) dir = 1;
 				int tmp = Rect.X;
-				Rect.X = (Int32)labelwidth - (Rect.Y + Rect.Height);
+				Rect.X = labelwidth - (Rect.Y + Rect.Height);
 				if (Rect.X < 0) Rect.X = 0;
 				Rect.Y = tmp;
 				tmp = Rect.Width;

@@ -151,7 +151,7 @@ namespace DALRELIO
 					{
 						fontIndex = 1;
 					}
-					font = new Font(MainWindow.PrivateFonts.Families[fontIndex], altura * 2, MainWindow.style[(int)this.font]);
+					font = new Font(MainWindow.PrivateFonts.Families[fontIndex], altura * 2, MainWindow.style[this.font]);
 				}
 				else
 				{
@@ -219,8 +219,8 @@ namespace DALRELIO
 				// the baseline in every direction.
 				float ascent = cellAscent * size.Height / (cellAscent + cellDescent);
 				float descent = cellDescent * size.Height / (cellAscent + cellDescent);
-				int ascentScaled = (int)(ascent * MainWindow.mult[(int)zoom]);
-				int descentScaled = (int)(descent * MainWindow.mult[(int)zoom]);
+				int ascentScaled = (int)(ascent * MainWindow.mult[zoom]);
+				int descentScaled = (int)(descent * MainWindow.mult[zoom]);
 				Image image = new Bitmap(size.Width, size.Height);
 				Graphics graphics = Graphics.FromImage(image);
 				if (Reversed != 0)
@@ -245,7 +245,7 @@ namespace DALRELIO
 				graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 				// Shifted left by half of altura, the offset GeneraPCX uses for the printed image.
 				graphics.DrawString(Display(), font, brush, new Point(-(altura / 2), 0));
-				double scaledWidth = anchura / 100.0 * size.Width * MainWindow.mult[(int)zoom];
+				double scaledWidth = anchura / 100.0 * size.Width * MainWindow.mult[zoom];
 				Rectangle rectangle;
 				if (dir == 1)
 				{
@@ -254,7 +254,7 @@ namespace DALRELIO
 						point.Y = MainWindow.regla + ascentScaled;
 						startpoint.Y = MainWindow.ajusta_mmY(point.Y);
 					}
-					rectangle = new Rectangle(point.X, point.Y - ascentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[(int)zoom]));
+					rectangle = new Rectangle(point.X, point.Y - ascentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[zoom]));
 				}
 				else if (dir == 2)
 				{
@@ -263,7 +263,7 @@ namespace DALRELIO
 						point.X = MainWindow.regla + descentScaled;
 						startpoint.X = MainWindow.ajusta_mmX(point.X);
 					}
-					rectangle = new Rectangle(point.X - descentScaled, point.Y, (int)(size.Height * MainWindow.mult[(int)zoom]), (int)scaledWidth);
+					rectangle = new Rectangle(point.X - descentScaled, point.Y, (int)(size.Height * MainWindow.mult[zoom]), (int)scaledWidth);
 					image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				}
 				else if (dir == 3)
@@ -278,7 +278,7 @@ namespace DALRELIO
 						point.Y = MainWindow.regla + descentScaled;
 						startpoint.Y = MainWindow.ajusta_mmY(point.Y);
 					}
-					rectangle = new Rectangle(point.X - (int)scaledWidth, point.Y - descentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[(int)zoom]));
+					rectangle = new Rectangle(point.X - (int)scaledWidth, point.Y - descentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[zoom]));
 					image.RotateFlip(RotateFlipType.Rotate180FlipNone);
 				}
 				else
@@ -293,7 +293,7 @@ namespace DALRELIO
 						point.Y = (int)scaledWidth + MainWindow.regla;
 						startpoint.Y = MainWindow.ajusta_mmY(point.Y);
 					}
-					rectangle = new Rectangle(point.X - ascentScaled, point.Y - (int)scaledWidth, (int)(size.Height * MainWindow.mult[(int)zoom]), (int)scaledWidth);
+					rectangle = new Rectangle(point.X - ascentScaled, point.Y - (int)scaledWidth, (int)(size.Height * MainWindow.mult[zoom]), (int)scaledWidth);
 					image.RotateFlip(RotateFlipType.Rotate270FlipNone);
 				}
 				g.DrawImage(image, rectangle);
