@@ -121,8 +121,7 @@ namespace DALRELIO
 			MainWindow.SerialPort1.ReadTimeout = 1000;
 
 			MainWindow.Envia("<Y?>");
-			string C2 = MainWindow.LeeLinea(100, 1000);
-			libre = MainWindow.ExtraeValor(C2, 1);
+			libre = MainWindow.ExtraeValor(MainWindow.LeeLinea(100, 1000), 1);
 			label3.Text = msgocupa + " " + libre.ToString("#,#");
 			
 			// Both arrays are reset to maxfonts empty strings on every read, so the duplicate
@@ -146,8 +145,7 @@ namespace DALRELIO
 			
 			int li2 = 0;
 			
-			string scampos = rx.Substring(1, li1 - 1);
-			numfonts = byte.Parse(scampos);
+			numfonts = byte.Parse(rx.Substring(1, li1 - 1));
 			
 			if (numfonts == 0)
 			{
@@ -278,9 +276,7 @@ namespace DALRELIO
 			
 			PrivateFontCollection pfc = new PrivateFontCollection();
 			
-			string fullname = MainWindow.NombreTTF(namefont);
-			
-			pfc.AddFontFile(fullname);
+			pfc.AddFontFile(MainWindow.NombreTTF(namefont));
 
 			bool fr = pfc.Families[0].IsStyleAvailable(FontStyle.Regular);
 			bool fb = pfc.Families[0].IsStyleAvailable(FontStyle.Bold);
@@ -342,9 +338,7 @@ namespace DALRELIO
 			g1.DrawString(testString1, fontdibuja, drawBrush, new Point(0, 0));
 			
 			
-			Rectangle rc1 = new Rectangle(0, 0, testSize1.Width, testSize1.Height);
-
-			e.Graphics.DrawImage(image1, rc1);
+			e.Graphics.DrawImage(image1, new Rectangle(0, 0, testSize1.Width, testSize1.Height));
 			g1.Dispose();
 			image1.Dispose();
 			drawBrush.Dispose();
@@ -397,11 +391,9 @@ namespace DALRELIO
 			buffer[pb] = (byte)',';
 			pb++;
 
-			byte bb;
 			for (int i=0; i<sizeF; i++)
 			{
-				bb = (byte)F.ReadByte();
-				buffer[pb] = bb;
+				buffer[pb] = (byte)F.ReadByte();
 				pb++;
 			}
 			F.Close();
@@ -411,10 +403,7 @@ namespace DALRELIO
 		{
 			
 			MainWindow.Envia("<Y?>");
-			string C2 = MainWindow.LeeLinea(100, 1000);
-
-			
-			long libre = MainWindow.ExtraeValor(C2, 1);
+			long libre = MainWindow.ExtraeValor(MainWindow.LeeLinea(100, 1000), 1);
 			if (sizeF < libre)
 				return true;
 			
@@ -534,8 +523,7 @@ namespace DALRELIO
 			bool yaestaba = false;
 			for (int i = 0; i < maxfonts; i++)
 			{
-				string kk = System.IO.Path.GetFileName(nombreF);
-				if (kk == nombref[i])
+				if (System.IO.Path.GetFileName(nombreF) == nombref[i])
 				{
 					yaestaba = true;
 				}

@@ -303,8 +303,7 @@ namespace DALRELIO
             DirectoryInfo di = new DirectoryInfo(pathentrada);
             foreach (FileInfo fi in di.GetFiles("*.frm"))
             {
-                string fname = Path.GetFileNameWithoutExtension(fi.Name);
-                lBfrm.Items.Add(fname);
+                lBfrm.Items.Add(Path.GetFileNameWithoutExtension(fi.Name));
             }
             ActualizaListbox();
             base.ShowDialog();
@@ -326,8 +325,7 @@ namespace DALRELIO
                 DirectoryInfo di = new DirectoryInfo(pathentrada);
                 foreach (FileInfo fi in di.GetFiles("*.frm"))
                 {
-                    string fname = Path.GetFileNameWithoutExtension(fi.Name);
-                    lBfrm.Items.Add(fname);
+                    lBfrm.Items.Add(Path.GetFileNameWithoutExtension(fi.Name));
                 }
 
             }
@@ -347,8 +345,7 @@ namespace DALRELIO
                 DirectoryInfo di = new DirectoryInfo(pathsalida);
                 foreach (FileInfo fi in di.GetFiles("*.jds"))
                 {
-                    string fname = Path.GetFileNameWithoutExtension(fi.Name);
-                    listBox1.Items.Add(fname);
+                    listBox1.Items.Add(Path.GetFileNameWithoutExtension(fi.Name));
                 }
 
             }
@@ -362,8 +359,7 @@ namespace DALRELIO
             DirectoryInfo di = new DirectoryInfo(pathsalida);
             foreach (FileInfo fi in di.GetFiles("*.jds"))
             {
-                string fname = Path.GetFileNameWithoutExtension(fi.Name);
-                listBox1.Items.Add(fname);
+                listBox1.Items.Add(Path.GetFileNameWithoutExtension(fi.Name));
             }
         }
         private void SeleccionaJDS()

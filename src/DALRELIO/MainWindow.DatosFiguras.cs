@@ -343,8 +343,7 @@ public partial class MainWindow: Form {
         // Every file is parsed on each call, and the first match wins; an empty n can match any
         // file whose name could not be read.
         for (int i = 0; i < files.Length; i++) {
-            string name = BuscaNombreTTF(Path.GetFileNameWithoutExtension(files[i].Name));
-            if (name == n) {
+            if (BuscaNombreTTF(Path.GetFileNameWithoutExtension(files[i].Name)) == n) {
                 return files[i].Name;
             }
         }
@@ -444,13 +443,13 @@ public partial class MainWindow: Form {
         return "";
     }
     // Intercambia los bytes de cada par para pasar de big endian a little endian.
-    private static byte[] BigEndian(byte[] bLittle) {
-        byte[] result = new byte[bLittle.Length];
+    private static byte[] BigEndian(byte[] bBig) {
+        byte[] result = new byte[bBig.Length];
         // Stopping at Length - 1 leaves the last byte of an odd-length array at zero in the result
         // instead of copying it.
-        for (int i = 0; i < bLittle.Length - 1; i += 2) {
-            result[i] = bLittle[i + 1];
-            result[i + 1] = bLittle[i];
+        for (int i = 0; i < bBig.Length - 1; i += 2) {
+            result[i] = bBig[i + 1];
+            result[i + 1] = bBig[i];
         }
         return result;
     }
@@ -548,8 +547,7 @@ public partial class MainWindow: Form {
         public IShape Copia(int dX, int dY) {
             // The copy shares the same Header array and ignores dX and dY, because the label
             // always sits at 0,0.
-            parametros Pm = new parametros((ushort)Rect.Width, (ushort)Rect.Height, Header, maquina);
-            return Pm;
+            return new parametros((ushort)Rect.Width, (ushort)Rect.Height, Header, maquina);
         }
         /// <summary>
         /// Modifica los datos
@@ -575,9 +573,7 @@ public partial class MainWindow: Form {
 		public void SeEnvia() {
 			// Sizes are kept in millimetres and sent in tenths of a millimetre, so a 50 mm height
 			// is sent as 500; the height goes first, then the width.
-			int dv = Rect.Height*10;
-			
-			MainWindow.Envia(dv.ToString()+ "," + (Rect.Width*10).ToString() + ",0000,0000,"); // dimensiones de la etiqueta
+			MainWindow.Envia((Rect.Height*10).ToString()+ "," + (Rect.Width*10).ToString() + ",0000,0000,"); // dimensiones de la etiqueta
 			
 			// Machine codes 15 and 17 take the header values in a different field order from the
 			// others.

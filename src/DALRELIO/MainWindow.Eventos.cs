@@ -201,8 +201,7 @@ namespace DALRELIO
 					switch (reader.NodeType)
 					{
 						case XmlNodeType.Element: // The node is an element.
-							string elements = reader.Name.ToString(); 
-							switch(elements)
+							switch(reader.Name)
 							{
 								case "idioma":
 									idioma = byte.Parse(reader.ReadString());
@@ -486,8 +485,7 @@ namespace DALRELIO
 			savefiledlg.FileName = jdsname;
 			if(savefiledlg.ShowDialog()==DialogResult.OK)
 			{
-				string aux = savefiledlg.FileName;
-				if (!Valid_Name(aux)){ return false;}
+				if (!Valid_Name(savefiledlg.FileName)){ return false;}
 				
 				Borra_Seleccion();
 
@@ -553,8 +551,7 @@ namespace DALRELIO
 							}
 							else if(shape is grafico)
 							{
-								bool ok = shape.CompruebaGraf();
-								if(ok == false)
+								if(!shape.CompruebaGraf())
 								{
 									shape.RellenaObj();
 
@@ -965,9 +962,7 @@ namespace DALRELIO
 						endpoint.X=endX;
 						endpoint.Y=endY;
 
-						IShape part = (IShape)shapes[shapes.Count-1];
-
-						part.CambiaEndpoint(endpoint);
+						((IShape)shapes[shapes.Count-1]).CambiaEndpoint(endpoint);
 						}break;
 
 					case(1):

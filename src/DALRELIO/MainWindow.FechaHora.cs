@@ -33,8 +33,7 @@ namespace DALRELIO
                 {
                     // A printer TTF font is loaded from file on every draw.
                     PrivateFontCollection pfc = new PrivateFontCollection();
-                    string namettf = NombreTTF(namefont);
-                    pfc.AddFontFile(namettf);
+                    pfc.AddFontFile(NombreTTF(namefont));
                     bool res, resb, resi, ress, resu;
                     res = pfc.Families[0].IsStyleAvailable(FontStyle.Regular);
                     resb = pfc.Families[0].IsStyleAvailable(FontStyle.Bold);
@@ -80,11 +79,11 @@ namespace DALRELIO
                 // before the value becomes a float.
                 float alturatexto = a * TamanoTexto.Height / (a + d);
                 // This is the descent share of the same height. With the numbers above it is 4.
-                float espera = d * TamanoTexto.Height / (a + d);
+                float descenso = d * TamanoTexto.Height / (a + d);
                 // The ascent and descent shares are scaled by the current zoom factor. They are
                 // used to keep the baseline at startpoint in every direction.
                 int al = (int)(alturatexto * mult[zoom]);
-                int en = (int)(espera * mult[zoom]);
+                int en = (int)(descenso * mult[zoom]);
                 Image TextImage = new Bitmap(TamanoTexto.Width, TamanoTexto.Height);
                 Graphics auxg = Graphics.FromImage(TextImage);
                 if (Reversed != 0)
@@ -98,11 +97,11 @@ namespace DALRELIO
                 // The text is drawn shifted left by half the height value. That trims the leading
                 // space the renderer leaves before the first glyph.
                 auxg.DrawString(Display(), mifont, brush, new Point(-(this.altura / 2), 0));
-                double menos;
+                double anchoEscalado;
                 // anchura is a width percentage applied on top of the zoom. For example, anchura
                 // 100, a measured width of 200 and mult 1.5 give 300 screen pixels.
-                menos = ((double)this.anchura / 100) * TamanoTexto.Width * mult[zoom];
-                this.Rect.Width = PixelsToMm((int)menos);
+                anchoEscalado = ((double)this.anchura / 100) * TamanoTexto.Width * mult[zoom];
+                this.Rect.Width = PixelsToMm((int)anchoEscalado);
                 this.Rect.Height = PixelsToMm(TamanoTexto.Height);
                 Rectangle DestRectangle;
                 if (dir == 1)
@@ -111,12 +110,12 @@ namespace DALRELIO
                     // pushed below it. startpoint is rewritten too, so the stored position follows
                     // the clamped one.
                     if (drawpoint.Y - al < regla && vScrollValue == 0) { drawpoint.Y = regla + al; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)anchoEscalado, (int)(TamanoTexto.Height * mult[zoom]));
                 }
                 else if (dir == 2)
                 {
                     if (drawpoint.X - en < regla && hScrollValue == 0) { drawpoint.X = regla + en; this.startpoint.X = ajusta_mmX(drawpoint.X); }
-                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
+                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[zoom]), (int)anchoEscalado);
                     // The bitmap is rotated only after the text is drawn on it. Its width and
                     // height then swap, to match the tall DestRectangle.
                     TextImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
@@ -125,9 +124,9 @@ namespace DALRELIO
                 {
                     // Direction 3 draws leftward from startpoint, so the whole text width must fit
                     // right of the ruler.
-                    if (drawpoint.X - (int)menos < regla && hScrollValue == 0) { drawpoint.X = regla + (int)menos; this.startpoint.X = ajusta_mmX(drawpoint.X); }
+                    if (drawpoint.X - (int)anchoEscalado < regla && hScrollValue == 0) { drawpoint.X = regla + (int)anchoEscalado; this.startpoint.X = ajusta_mmX(drawpoint.X); }
                     if (drawpoint.Y - en < regla && vScrollValue == 0) { drawpoint.Y = regla + en; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - (int)menos, drawpoint.Y - en, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X - (int)anchoEscalado, drawpoint.Y - en, (int)anchoEscalado, (int)(TamanoTexto.Height * mult[zoom]));
                     TextImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
                 }
                 else
@@ -135,8 +134,8 @@ namespace DALRELIO
                     // Direction 4 draws upward from startpoint, so the text length is checked
                     // against the top ruler.
                     if (drawpoint.X - al < regla && hScrollValue == 0) { drawpoint.X = regla + al; this.startpoint.X = ajusta_mmX(drawpoint.X); }
-                    if (drawpoint.Y - (int)menos < regla && vScrollValue == 0) { drawpoint.Y = (int)menos + regla; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)menos, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
+                    if (drawpoint.Y - (int)anchoEscalado < regla && vScrollValue == 0) { drawpoint.Y = (int)anchoEscalado + regla; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
+                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)anchoEscalado, (int)(TamanoTexto.Height * mult[zoom]), (int)anchoEscalado);
                     TextImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
                 g.DrawImage(TextImage, DestRectangle);
@@ -469,27 +468,27 @@ namespace DALRELIO
             private ushort reserva;
 
             //constructor
-            public ClockShape(Point startpoint, rec_hora contenido_obj)
+            public ClockShape(Point startpoint, rec_hora h)
             {
                 // set the private fields
                 this.startpoint = startpoint;
                 // The size stays zero until the first Draw measures the text.
                 this.Rect = new Rectangle(startpoint.X, startpoint.Y, 0, 0);
-                this.dir = contenido_obj.cab.dir;
-                this.font = contenido_obj.cab.font;
-                this.namefont = contenido_obj.cab.namefont;
-                this.altura = contenido_obj.cab.altura;
-                this.anchura = contenido_obj.cab.anchura;
-                this.reverse = contenido_obj.cab.rev;
-                this.visible = contenido_obj.cab.visible;
-                this.separador = contenido_obj.separador;
+                this.dir = h.cab.dir;
+                this.font = h.cab.font;
+                this.namefont = h.cab.namefont;
+                this.altura = h.cab.altura;
+                this.anchura = h.cab.anchura;
+                this.reverse = h.cab.rev;
+                this.visible = h.cab.visible;
+                this.separador = h.separador;
                 this.contenido = new byte[20];
                 // The new array is replaced right away, so the shape shares the record's contenido
                 // array.
-                this.contenido = contenido_obj.contenido;
+                this.contenido = h.contenido;
                 this.selected = false;
                 this.selected_M = false;
-                nhora = contenido_obj.nhora;
+                nhora = h.nhora;
                 this.reserva = 0;
             }
             public void Selecciona(bool sel)
@@ -609,8 +608,7 @@ namespace DALRELIO
                 else
                 {
                     PrivateFontCollection pfc = new PrivateFontCollection();
-                    string namettf = NombreTTF(namefont);
-                    pfc.AddFontFile(namettf);
+                    pfc.AddFontFile(NombreTTF(namefont));
                     bool res, resb, resi, ress, resu;
                     res = pfc.Families[0].IsStyleAvailable(FontStyle.Regular);
                     resb = pfc.Families[0].IsStyleAvailable(FontStyle.Bold);
@@ -646,9 +644,9 @@ namespace DALRELIO
                 int d = mifont.FontFamily.GetCellDescent(mifont.Style);
                 // Integer ascent share of the measured height, as in the date field.
                 float alturatexto = a * TamanoTexto.Height / (a + d);
-                float espera = d * TamanoTexto.Height / (a + d);
+                float descenso = d * TamanoTexto.Height / (a + d);
                 int al = (int)(alturatexto * mult[zoom]);
-                int en = (int)(espera * mult[zoom]);
+                int en = (int)(descenso * mult[zoom]);
                 Image TextImage = new Bitmap(TamanoTexto.Width, TamanoTexto.Height);
                 Graphics auxg = Graphics.FromImage(TextImage);
                 if (reverse != 0)
@@ -661,9 +659,9 @@ namespace DALRELIO
                 auxg.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 // The shift left by half the height trims the renderer's leading space.
                 auxg.DrawString(Display(), mifont, brush, new Point(-(this.altura / 2), 0));
-                double menos;
-                menos = ((double)this.anchura / 100) * TamanoTexto.Width * mult[zoom];
-                this.Rect.Width = PixelsToMm((int)menos);
+                double anchoEscalado;
+                anchoEscalado = ((double)this.anchura / 100) * TamanoTexto.Width * mult[zoom];
+                this.Rect.Width = PixelsToMm((int)anchoEscalado);
                 this.Rect.Height = PixelsToMm(TamanoTexto.Height);
                 Rectangle DestRectangle;
                 if (dir == 1)
@@ -671,26 +669,26 @@ namespace DALRELIO
                     // While the view is not scrolled, text is clamped below the ruler and
                     // startpoint is rewritten to match.
                     if (drawpoint.Y - al < regla && vScrollValue == 0) { drawpoint.Y = regla + al; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X, drawpoint.Y - al, (int)anchoEscalado, (int)(TamanoTexto.Height * mult[zoom]));
                 }
                 else if (dir == 2)
                 {
                     if (drawpoint.X - en < regla && hScrollValue == 0) { drawpoint.X = regla + en; this.startpoint.X = ajusta_mmX(drawpoint.X); }
-                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
+                    DestRectangle = new Rectangle(drawpoint.X - en, drawpoint.Y, (int)(TamanoTexto.Height * mult[zoom]), (int)anchoEscalado);
                     TextImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 }
                 else if (dir == 3)
                 {
-                    if (drawpoint.X - (int)menos < regla && hScrollValue == 0) { drawpoint.X = regla + (int)menos; this.startpoint.X = ajusta_mmX(drawpoint.X); }
+                    if (drawpoint.X - (int)anchoEscalado < regla && hScrollValue == 0) { drawpoint.X = regla + (int)anchoEscalado; this.startpoint.X = ajusta_mmX(drawpoint.X); }
                     if (drawpoint.Y - en < regla && vScrollValue == 0) { drawpoint.Y = regla + en; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - (int)menos, drawpoint.Y - en, (int)menos, (int)(TamanoTexto.Height * mult[zoom]));
+                    DestRectangle = new Rectangle(drawpoint.X - (int)anchoEscalado, drawpoint.Y - en, (int)anchoEscalado, (int)(TamanoTexto.Height * mult[zoom]));
                     TextImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
                 }
                 else
                 {
                     if (drawpoint.X - al < regla && hScrollValue == 0) { drawpoint.X = regla + al; this.startpoint.X = ajusta_mmX(drawpoint.X); }
-                    if (drawpoint.Y - (int)menos < regla && vScrollValue == 0) { drawpoint.Y = (int)menos + regla; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
-                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)menos, (int)(TamanoTexto.Height * mult[zoom]), (int)menos);
+                    if (drawpoint.Y - (int)anchoEscalado < regla && vScrollValue == 0) { drawpoint.Y = (int)anchoEscalado + regla; this.startpoint.Y = ajusta_mmY(drawpoint.Y); }
+                    DestRectangle = new Rectangle(drawpoint.X - al, drawpoint.Y - (int)anchoEscalado, (int)(TamanoTexto.Height * mult[zoom]), (int)anchoEscalado);
                     TextImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
                 g.DrawImage(TextImage, DestRectangle);

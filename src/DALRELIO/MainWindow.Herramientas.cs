@@ -100,8 +100,7 @@ namespace DALRELIO
 						endpoint.X= endX;
 						endpoint.Y= endY;
 						
-						IShape li = (IShape)shapes[shapes.Count-1];
-						li.CambiaEndpoint(endpoint);
+						((IShape)shapes[shapes.Count-1]).CambiaEndpoint(endpoint);
 					}
 				}
 					break;
@@ -116,8 +115,7 @@ namespace DALRELIO
 						endpoint.X= endX;
 						endpoint.Y= endY;
 						
-						IShape re = (IShape)shapes[shapes.Count-1];
-						re.CambiaEndpoint(endpoint);
+						((IShape)shapes[shapes.Count-1]).CambiaEndpoint(endpoint);
 					}
 				}
 					break;
@@ -1108,8 +1106,7 @@ namespace DALRELIO
                     }
                     if (sh is grafico)
                     {
-                        bool retorno = sh.CompruebaGraf();
-                        if (!retorno)
+                        if (!sh.CompruebaGraf())
                         {
                             sh.RellenaObj();
                             Aviso msg = new Aviso();
@@ -1185,9 +1182,7 @@ namespace DALRELIO
 
 		private void importarM_Click(object sender, System.EventArgs e)
 		{
-			Import im = new Import();
-			int retorno = im.ShowDialog();
-			if(retorno==-1)
+			if(new Import().ShowDialog()==-1)
 			{
 				Setup st = new Setup();
 				st.ShowDialog();		
@@ -1260,8 +1255,7 @@ namespace DALRELIO
 							}
 							if(sh is grafico)
 							{
-								bool retorno2 = sh.CompruebaGraf();
-								if(!retorno2)
+								if(!sh.CompruebaGraf())
 								{
 									sh.RellenaObj();
 									Aviso msg = new Aviso();

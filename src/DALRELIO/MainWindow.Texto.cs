@@ -156,8 +156,7 @@ namespace DALRELIO
 				else
 				{
 					PrivateFontCollection privateFontCollection = new PrivateFontCollection();
-					string fileName = NombreTTF(namefont);
-					privateFontCollection.AddFontFile(fileName);
+					privateFontCollection.AddFontFile(NombreTTF(namefont));
 					bool hasRegular = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Regular);
 					bool hasBold = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Bold);
 					bool hasItalic = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Italic);
@@ -491,8 +490,7 @@ namespace DALRELIO
 				}
 				else
 				{
-					string buffer = "T," + startpoint.X * 10 + "," + startpoint.Y * 10 + "," + dir + ",";
-					MainWindow.Envia(buffer);
+					MainWindow.Envia("T," + startpoint.X * 10 + "," + startpoint.Y * 10 + "," + dir + ",");
 					if (font == byte.MaxValue)
 					{
 						int fontNumber = MainWindow.NumeroFont(namefont) + 8;

@@ -386,7 +386,7 @@ namespace DALRELIO
 
 		private void b_Click(object sender, System.EventArgs e)
 		{
-			byte libre=0;
+			byte grupo=0;
 			// The button's Tag holds the field code 0 to 17; contenido holds at most 20 fields.
 			byte signo=Byte.Parse((sender as Button).Tag.ToString());
 			if(ncampos<20)
@@ -399,80 +399,80 @@ namespace DALRELIO
 				{
 					case 0:
 						solouno[1]=1;
-						libre=1;
+						grupo=1;
 						break;
 					case 1:
 						solouno[1]=2;
-						libre=1;
+						grupo=1;
 						break;
 					case 2:
 						solouno[2]=1;
-						libre=2;
+						grupo=2;
 						break;
 					case 3:
 						solouno[2]=2;
-						libre=2;
+						grupo=2;
 						break;
 					case 4:
 						solouno[2]=3;
-						libre=2;
+						grupo=2;
 						break;
 					case 5:
 						solouno[2]=4;
-						libre=2;
+						grupo=2;
 						break;
 					case 6:
 						solouno[3]=1;
-						libre=3;
+						grupo=3;
 						break;
 					case 7:
 						solouno[3]=2;
-						libre=3;
+						grupo=3;
 						break;
 					case 8:
 						solouno[3]=3;
-						libre=3;
+						grupo=3;
 						break;
 					case 9:
 						solouno[3]=4;
-						libre=3;
+						grupo=3;
 						break;
 					case 10:
 						solouno[4]=1;
-						libre=4;
+						grupo=4;
 						break;
 					case 11:
 						solouno[4]=2;
-						libre=4;
+						grupo=4;
 						break;
 					case 12:
 						solouno[4]=3;
-						libre=4;
+						grupo=4;
 						break;
 					case 13:
 						solouno[4]=4;
-						libre=4;
+						grupo=4;
 						break;
 					case 14:
 						solouno[5]=1;
-						libre=5;
+						grupo=5;
 						break;
 					case 15:
 						solouno[5]=2;
-						libre=5;
+						grupo=5;
 						break;
 					case 16:
 						solouno[6]=1;
-						libre=6;
+						grupo=6;
 						break;
 					case 17:
 						solouno[6]=2;
-						libre=6;
+						grupo=6;
 						break;
 				}
 				// All buttons of the chosen group are disabled, so each group can appear only once
 				// in the format.
-				switch(libre)
+				switch(grupo)
 				{
 					case 1:
 						d1.Enabled=false;
@@ -643,7 +643,7 @@ namespace DALRELIO
 
 		private void h_Click(object sender, System.EventArgs e)
 		{
-			byte libre=0;
+			byte grupo=0;
 			byte signo=Byte.Parse((sender as Button).Tag.ToString());
 			// The time format holds at most 10 fields. Codes group as 0-3, 4-5, 6-7 and 8-9, one
 			// group per part.
@@ -655,47 +655,47 @@ namespace DALRELIO
 				{
 					case 0:
 						solouno[1]=1;
-						libre=1;
+						grupo=1;
 						break;
 					case 1:
 						solouno[1]=2;
-						libre=1;
+						grupo=1;
 						break;
 					case 2:
 						solouno[1]=3;
-						libre=1;
+						grupo=1;
 						break;
 					case 3:
 						solouno[1]=4;
-						libre=1;
+						grupo=1;
 						break;
 					case 4:
 						solouno[2]=1;
-						libre=2;
+						grupo=2;
 						break;
 					case 5:
 						solouno[2]=2;
-						libre=2;
+						grupo=2;
 						break;
 					case 6:
 						solouno[3]=1;
-						libre=3;
+						grupo=3;
 						break;
 					case 7:
 						solouno[3]=2;
-						libre=3;
+						grupo=3;
 						break;
 					case 8:
 						solouno[4]=1;
-						libre=4;
+						grupo=4;
 						break;
 					case 9:
 						solouno[4]=2;
-						libre=4;
+						grupo=4;
 						break;
 				}
 				// Disabling the group's buttons keeps each part of the time to one occurrence.
-				switch(libre)
+				switch(grupo)
 				{
 					case 1:
 						h124.Enabled=false;
