@@ -84,7 +84,7 @@ namespace DALRELIO
 	        	int sitem2;
 	        	// Only TrueType text with gfont 1 is sent as an image. Everything else goes as one
 	        	// T command per line.
-	        	if (font == (ushort)255 && gfont == 1)
+	        	if (font == 255 && gfont == 1)
 	        	{
 	        		switch (dir)
 	        		{
@@ -146,7 +146,7 @@ namespace DALRELIO
 				}
 				else
 				{
-	        		if (font != (ushort)255)
+	        		if (font != 255)
 	        		{
 	        			// This overwrites the field, so font 3 is saved and sent as font 1 from
 	        			// now on. Font 2 shares family 1 but keeps style[2].
@@ -178,8 +178,8 @@ namespace DALRELIO
 			        tsize = TextRenderer.MeasureText(parrafo, lfont);
 			        ascent = lfont.FontFamily.GetCellAscent(lfont.Style);
 			        descend = lfont.FontFamily.GetCellDescent(lfont.Style);
-			        taline = (float)ascent * (float)tsize.Height / (float)(ascent + descend);
-			        tlinel = (float)descend * (float)tsize.Height / (float)(ascent + descend);
+			        taline = ascent * (float)tsize.Height / (ascent + descend);
+			        tlinel = descend * (float)tsize.Height / (ascent + descend);
 			        x = 0;
 			        y = 0;
 					linew = 0;
@@ -363,8 +363,8 @@ namespace DALRELIO
 	        	tsize = TextRenderer.MeasureText("ab", tfont);
 		        int ascent = tfont.FontFamily.GetCellAscent(tfont.Style);
 		        int descend = tfont.FontFamily.GetCellDescent(tfont.Style);
-		        float taline = (float)ascent * (float)tsize.Height / (float)(ascent + descend);
-		        float tlinel = (float)descend * (float)tsize.Height / (float)(ascent + descend);
+		        float taline = (float)ascent * tsize.Height / (ascent + descend);
+		        float tlinel = (float)descend * tsize.Height / (ascent + descend);
 				int x = 0;
 				int y = 0;
 				int linew = 0;

@@ -258,7 +258,7 @@ namespace DALRELIO
 					{
 						fontIndex = 1;
 					}
-					font = new Font(MainWindow.PrivateFonts.Families[fontIndex], altura * 2, MainWindow.style[(int)this.font]);
+					font = new Font(MainWindow.PrivateFonts.Families[fontIndex], altura * 2, MainWindow.style[this.font]);
 				}
 				else
 				{
@@ -328,8 +328,8 @@ namespace DALRELIO
 				// int, so they are truncated before being assigned to the float.
 				float ascent = cellAscent * size.Height / (cellAscent + cellDescent);
 				float descent = cellDescent * size.Height / (cellAscent + cellDescent);
-				int ascentScaled = (int)(ascent * MainWindow.mult[(int)zoom]);
-				int descentScaled = (int)(descent * MainWindow.mult[(int)zoom]);
+				int ascentScaled = (int)(ascent * MainWindow.mult[zoom]);
+				int descentScaled = (int)(descent * MainWindow.mult[zoom]);
 				Image image = new Bitmap(size.Width, size.Height);
 				Graphics graphics = Graphics.FromImage(image);
 				if (Reversed != 0)
@@ -353,7 +353,7 @@ namespace DALRELIO
 				}
 				graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 				graphics.DrawString(Display(), font, brush, new Point(-(altura / 2), 0));
-				double scaledWidth = anchura / 100.0 * size.Width * MainWindow.mult[(int)zoom];
+				double scaledWidth = anchura / 100.0 * size.Width * MainWindow.mult[zoom];
 				Rect.Width = MainWindow.PixelsToMm((int)scaledWidth);
 				Rect.Height = MainWindow.PixelsToMm(size.Height);
 				Rectangle rectangle;
@@ -367,7 +367,7 @@ namespace DALRELIO
 						point.Y = MainWindow.regla + ascentScaled;
 						startpoint.Y = MainWindow.ajusta_mmY(point.Y);
 					}
-					rectangle = new Rectangle(point.X, point.Y - ascentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[(int)zoom]));
+					rectangle = new Rectangle(point.X, point.Y - ascentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[zoom]));
 				}
 				else if (dir == 2)
 				{
@@ -376,7 +376,7 @@ namespace DALRELIO
 						point.X = MainWindow.regla + descentScaled;
 						startpoint.X = MainWindow.ajusta_mmX(point.X);
 					}
-					rectangle = new Rectangle(point.X - descentScaled, point.Y, (int)(size.Height * MainWindow.mult[(int)zoom]), (int)scaledWidth);
+					rectangle = new Rectangle(point.X - descentScaled, point.Y, (int)(size.Height * MainWindow.mult[zoom]), (int)scaledWidth);
 					// The bitmap is rotated after the target rectangle is built with its width and
 					// height swapped, so the rotated image fills the rectangle without stretching.
 					image.RotateFlip(RotateFlipType.Rotate90FlipNone);
@@ -393,7 +393,7 @@ namespace DALRELIO
 						point.Y = MainWindow.regla + descentScaled;
 						startpoint.Y = MainWindow.ajusta_mmY(point.Y);
 					}
-					rectangle = new Rectangle(point.X - (int)scaledWidth, point.Y - descentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[(int)zoom]));
+					rectangle = new Rectangle(point.X - (int)scaledWidth, point.Y - descentScaled, (int)scaledWidth, (int)(size.Height * MainWindow.mult[zoom]));
 					image.RotateFlip(RotateFlipType.Rotate180FlipNone);
 				}
 				else
@@ -408,7 +408,7 @@ namespace DALRELIO
 						point.Y = (int)scaledWidth + MainWindow.regla;
 						startpoint.Y = MainWindow.ajusta_mmY(point.Y);
 					}
-					rectangle = new Rectangle(point.X - ascentScaled, point.Y - (int)scaledWidth, (int)(size.Height * MainWindow.mult[(int)zoom]), (int)scaledWidth);
+					rectangle = new Rectangle(point.X - ascentScaled, point.Y - (int)scaledWidth, (int)(size.Height * MainWindow.mult[zoom]), (int)scaledWidth);
 					image.RotateFlip(RotateFlipType.Rotate270FlipNone);
 				}
 				g.DrawImage(image, rectangle);
@@ -421,15 +421,15 @@ namespace DALRELIO
 				if (isnew || selected)
 				{
 					// The red crosshair lines end at the fixed screen coordinates 800 and 1200.
-					int x = (int)MainWindow.MmToScreenX(startpoint.X);
+					int x = MainWindow.MmToScreenX(startpoint.X);
 					int y = MainWindow.regla;
-					int x2 = (int)MainWindow.MmToScreenX(startpoint.X);
+					int x2 = MainWindow.MmToScreenX(startpoint.X);
 					int y2 = 800;
 					g.DrawLine(Pens.Red, x, y, x2, y2);
 					x = MainWindow.regla;
-					y = (int)MainWindow.MmToScreenY(startpoint.Y);
+					y = MainWindow.MmToScreenY(startpoint.Y);
 					x2 = 1200;
-					y2 = (int)MainWindow.MmToScreenY(startpoint.Y);
+					y2 = MainWindow.MmToScreenY(startpoint.Y);
 					g.DrawLine(Pens.Red, x, y, x2, y2);
 				}
 				graphics.Dispose();
@@ -605,7 +605,7 @@ namespace DALRELIO
 				}
 				// Each schedule number's table is sent only once per transfer; shiftcodes marks it
 				// as sent. Empty slots are left out, and a dias value of 255 is sent as 0.
-				if (!MainWindow.shiftcodes[(int)nshift])
+				if (!MainWindow.shiftcodes[nshift])
 				{
 					string shiftData = "K," + nshift;
 					int lastIndex = 95;
@@ -630,7 +630,7 @@ namespace DALRELIO
 					byte[] carriageReturn2 = new byte[1];
 					carriageReturn2[0] = 13;
 					MainWindow.Envia(carriageReturn2, 0, 1);
-					MainWindow.shiftcodes[(int)nshift] = true;
+					MainWindow.shiftcodes[nshift] = true;
 				}
 			}
 
@@ -830,7 +830,7 @@ namespace DALRELIO
 						// first field either.
 						if (i > 0)
 						{
-							result += Textos.separa[(int)separador];
+							result += Textos.separa[separador];
 						}
 						switch (contenido[i])
 						{

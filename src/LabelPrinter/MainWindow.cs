@@ -267,9 +267,9 @@ namespace DALRELIO
         {
             // The exact-multiple branch returns the same result as rounding would; it only avoids
             // the floating-point path.
-            if (v % (int)MainWindow.DivisionsPerZoom[MainWindow.zoom] != 0)
+            if (v % MainWindow.DivisionsPerZoom[MainWindow.zoom] != 0)
             {
-                double a = (double)v / (double)MainWindow.DivisionsPerZoom[MainWindow.zoom];
+                double a = (double)v / MainWindow.DivisionsPerZoom[MainWindow.zoom];
                 a = Math.Round(a);
                 return (int)a;
             }
@@ -285,7 +285,7 @@ namespace DALRELIO
         private static int MmToScreenX(int x)
         {
             return MainWindow.regla +
-                (int)(x * MainWindow.DivisionsPerZoom[MainWindow.zoom] - MainWindow.hScrollValue * 10 * MainWindow.DivisionsPerZoom[MainWindow.zoom]);
+                (x * MainWindow.DivisionsPerZoom[MainWindow.zoom] - MainWindow.hScrollValue * 10 * MainWindow.DivisionsPerZoom[MainWindow.zoom]);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace DALRELIO
         private static int MmToScreenY(int y)
         {
             return MainWindow.regla +
-                (int)(y * MainWindow.DivisionsPerZoom[MainWindow.zoom] - MainWindow.vScrollValue * 10 * MainWindow.DivisionsPerZoom[MainWindow.zoom]);
+                (y * MainWindow.DivisionsPerZoom[MainWindow.zoom] - MainWindow.vScrollValue * 10 * MainWindow.DivisionsPerZoom[MainWindow.zoom]);
         }
 
         /// <summary>
@@ -304,11 +304,11 @@ namespace DALRELIO
         /// </summary>
         private static int ajusta_mmX(int v)
         {
-            v -= (int)MainWindow.regla;
-            v += MainWindow.hScrollValue * 10 * (int)MainWindow.DivisionsPerZoom[MainWindow.zoom];
-            if (v % (int)MainWindow.DivisionsPerZoom[MainWindow.zoom] != 0)
+            v -= MainWindow.regla;
+            v += MainWindow.hScrollValue * 10 * MainWindow.DivisionsPerZoom[MainWindow.zoom];
+            if (v % MainWindow.DivisionsPerZoom[MainWindow.zoom] != 0)
             {
-                double a = (double)v / (double)MainWindow.DivisionsPerZoom[MainWindow.zoom];
+                double a = (double)v / MainWindow.DivisionsPerZoom[MainWindow.zoom];
                 a = Math.Round(a);
                 return (int)a;
             }
@@ -322,11 +322,11 @@ namespace DALRELIO
         private static int ajusta_mmY(int v)
         {
             v -= MainWindow.regla;
-            v += MainWindow.vScrollValue * 10 * (int)MainWindow.DivisionsPerZoom[MainWindow.zoom];
+            v += MainWindow.vScrollValue * 10 * MainWindow.DivisionsPerZoom[MainWindow.zoom];
 
-            if (v % (int)MainWindow.DivisionsPerZoom[MainWindow.zoom] != 0)
+            if (v % MainWindow.DivisionsPerZoom[MainWindow.zoom] != 0)
             {
-                double a = (double)v / (double)MainWindow.DivisionsPerZoom[MainWindow.zoom];
+                double a = (double)v / MainWindow.DivisionsPerZoom[MainWindow.zoom];
                 a = Math.Round(a);
                 return (int)a;
             }
@@ -343,7 +343,7 @@ namespace DALRELIO
         {
             double a;
 
-            a = (double)v / (double)MainWindow.DivisionsPerZoom[2];
+            a = (double)v / MainWindow.DivisionsPerZoom[2];
             a = Math.Round(a);
             return (int)a * MainWindow.DivisionsPerZoom[2];
         }
@@ -643,7 +643,7 @@ namespace DALRELIO
                     case 3: a = 16; break;
                 }
 
-            f = (double)a / 12.0 * 100.0;
+            f = a / 12.0 * 100.0;
             return f;
         }
         
@@ -673,7 +673,7 @@ namespace DALRELIO
                     bcode = (AbcnetDualLib.AbcnetDual.bCode)12;
                     break;
                 case 5:
-                    bcode = (AbcnetDualLib.AbcnetDual.bCode)0;
+                    bcode = 0;
                     break;
                 case 6:
                     bcode = (AbcnetDualLib.AbcnetDual.bCode)40;

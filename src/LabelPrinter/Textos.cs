@@ -527,7 +527,7 @@ namespace DALRELIO
             // TrueType font found by name.
             if(HeaderInfo.font < 255) {
                 rBresi.Checked = true;
-		        lBTipo.SelectedIndex = (int)HeaderInfo.font;
+		        lBTipo.SelectedIndex = HeaderInfo.font;
             }
             else
             {
@@ -631,7 +631,7 @@ namespace DALRELIO
             string aux = pobj.textofijo;
             // Sized to MainWindow.lmax, the most lines a paragraph can have; unused entries stay
             // null.
-            string[] es = new string[(int)MainWindow.lmax];
+            string[] es = new string[MainWindow.lmax];
             while (!final)
             {
                 bfinal = aux.IndexOf('\n');
