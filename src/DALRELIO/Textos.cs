@@ -373,15 +373,15 @@ namespace DALRELIO
 
 		private void ComponeFecha()
 		{
-			test="";
+			muestra="";
 			for(byte b=0;b<ncampos;b++)
 				if(fobj.contenido[b]!=255) 
 				{
 					// A separator goes before every field except the first position.
-					if(b!=0) test+=separa[cBseparador.SelectedIndex];
-					test+=displayfecha[fobj.contenido[b]];
+					if(b!=0) muestra+=separa[cBseparador.SelectedIndex];
+					muestra+=displayfecha[fobj.contenido[b]];
 				}
-			label1.Text=test;
+			label1.Text=muestra;
 		}
 
 		private void b_Click(object sender, System.EventArgs e)
@@ -631,14 +631,14 @@ namespace DALRELIO
 
 		private void ComponeHora()
 		{
-			test="";
+			muestra="";
 			for(byte b=0;b<ncampos;b++)
 				if(hobj.contenido[b]!=255) 
 				{
-					if(b!=0) test+=separa[cBhseparador.SelectedIndex];
-					test+=displayhora[hobj.contenido[b]];
+					if(b!=0) muestra+=separa[cBhseparador.SelectedIndex];
+					muestra+=displayhora[hobj.contenido[b]];
 				}
-			label3.Text=test;
+			label3.Text=muestra;
 		}
 
 		private void h_Click(object sender, System.EventArgs e)
@@ -765,7 +765,7 @@ namespace DALRELIO
 
 		private void rB1_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(TitleRadio.Checked)
+			if(SingleLineRadio.Checked)
 			{
 				// Back from paragraph mode: the new element is a fixed text again.
 				tobj.clase=0;

@@ -106,8 +106,7 @@ namespace DALRELIO
                 else  // fuente TTF
                 {
                     ttfpfc = new System.Drawing.Text.PrivateFontCollection();
-                    string namefile = NombreTTF(namefont);
-                    ttfpfc.AddFontFile(namefile);
+                    ttfpfc.AddFontFile(NombreTTF(namefont));
 
                     bool ff = ttfpfc.Families[0].IsStyleAvailable(FontStyle.Regular);
                     bool bf = ttfpfc.Families[0].IsStyleAvailable(FontStyle.Bold);
@@ -227,18 +226,16 @@ namespace DALRELIO
 
                 // anchura is a width percentage: with w = 200 px, anchura 150 and mult 1.0, the
                 // drawn width is 300 px. Only the horizontal axis is stretched.
-                double anchootmp = ((anchura / 100.0) * w) * mult[zoom]; // el anchuro final
-                int anchoo = (int)anchootmp;
+                int anchoo = (int)(((anchura / 100.0) * w) * mult[zoom]); // el anchuro final
                 int alto = (int)(h * mult[zoom]);
 
                 // When the view is scrolled to the origin, each element is pushed so it never
-                // covers the ruler strip. Directions 1 and 4 use a fixed 32 px; the others use
-                // regla.
+                // covers the ruler strip, regla pixels wide.
                 switch (dir)
                 {
-                    case 1: if (startshow.Y - sp1 < 32 && vScrollValue == 0) startshow.Y = 32 + sp1;   // control de error 
+                    case 1: if (startshow.Y - sp1 < regla && vScrollValue == 0) startshow.Y = regla + sp1;   // control de error 
                         break;
-                    case 4: if (startshow.X - sp1 < 32 && hScrollValue == 0) startshow.X = 32 + sp1;   // control de error 
+                    case 4: if (startshow.X - sp1 < regla && hScrollValue == 0) startshow.X = regla + sp1;   // control de error 
                         break;
                 }
 
@@ -457,7 +454,7 @@ namespace DALRELIO
         {
             public void SeEnvia()
             {
-                int etiq;
+                int fontNumber;
                 string cadena;
                 byte i;
 
@@ -472,11 +469,11 @@ namespace DALRELIO
 
                     if (font == 255) // truetype
                     {
-                        etiq = NumeroFont (namefont);
+                        fontNumber = NumeroFont (namefont);
                         // TrueType fonts are numbered after the built-in ones, so the font's index
                         // is offset by 8.
-                        etiq = etiq + 8;// el número 8 para sumar a los normales
-                        string[] codigo2 = new string[]{ etiq.ToString() ,"," ,altura.ToString() ,"," ,anchura.ToString() ,"," ,reverse.ToString() ,";"}; 
+                        fontNumber = fontNumber + 8;// el número 8 para sumar a los normales
+                        string[] codigo2 = new string[]{ fontNumber.ToString() ,"," ,altura.ToString() ,"," ,anchura.ToString() ,"," ,reverse.ToString() ,";"}; 
                         Envia(String.Concat(codigo2));
                     }
                     else

@@ -78,10 +78,10 @@ namespace DALRELIO
 	        	float tlinel;
 	        	SizeF tsize;
 	        	int linew;
-	        	const string parrafo = "ab";
+	        	const string muestra = "ab";
 	        	int x;
 	        	int y;
-	        	int sitem2;
+	        	int fontNumber;
 	        	// Only TrueType text with gfont 1 is sent as an image. Everything else goes as one
 	        	// T command per line.
 	        	if (font == 255 && gfont == 1)
@@ -175,7 +175,7 @@ namespace DALRELIO
 							}
 						}
 	        		}
-			        tsize = TextRenderer.MeasureText(parrafo, lfont);
+			        tsize = TextRenderer.MeasureText(muestra, lfont);
 			        ascent = lfont.FontFamily.GetCellAscent(lfont.Style);
 			        descend = lfont.FontFamily.GetCellDescent(lfont.Style);
 			        taline = ascent * (float)tsize.Height / (ascent + descend);
@@ -217,9 +217,9 @@ namespace DALRELIO
 			        		if (font == 255)
 			        		{
 			        			// TrueType fonts are sent by their NumeroFont index plus 8.
-			        			sitem2 = NumeroFont(namefont);
-				                sitem2 = sitem2 + 8;
-								Envia("" + sitem2.ToString() + "," + altura.ToString() + "," + anchura.ToString() + "," + rev.ToString() + ";");
+			        			fontNumber = NumeroFont(namefont);
+				                fontNumber = fontNumber + 8;
+								Envia("" + fontNumber.ToString() + "," + altura.ToString() + "," + anchura.ToString() + "," + rev.ToString() + ";");
 							}
 							else
 							{
@@ -299,10 +299,8 @@ namespace DALRELIO
 					return false;
 				}
 	        	PrivateFontCollection fontcoll = new PrivateFontCollection();
-				string path;
 				Font tfont;
-	        	path = NombreTTF(namefont);
-	        	fontcoll.AddFontFile(path);
+	        	fontcoll.AddFontFile(NombreTTF(namefont));
 			    bool reg = fontcoll.Families[0].IsStyleAvailable(System.Drawing.FontStyle.Regular);
 			    bool bld = fontcoll.Families[0].IsStyleAvailable(System.Drawing.FontStyle.Bold);
 			    bool itc = fontcoll.Families[0].IsStyleAvailable(System.Drawing.FontStyle.Italic);
@@ -365,37 +363,37 @@ namespace DALRELIO
 		        int descend = tfont.FontFamily.GetCellDescent(tfont.Style);
 		        float taline = (float)ascent * tsize.Height / (ascent + descend);
 		        float tlinel = (float)descend * tsize.Height / (ascent + descend);
-				int x = 0;
-				int y = 0;
-				int linew = 0;
+				int ancho = 0;
+				int alto = 0;
+				int nlineas = 0;
 				for (int j = 0; j < lmax; j++)
 				{
 					if (tparrafo[j] != null)
 					{
 						tsize = TextRenderer.MeasureText(tparrafo[j], tfont);
-						y = tsize.Height;
-						if (tsize.Width > x)
+						alto = tsize.Height;
+						if (tsize.Width > ancho)
 						{
-							x = tsize.Width;
+							ancho = tsize.Width;
 						}
-						linew++;
+						nlineas++;
 					}
 				}
 				for (int j = lmax - 1; j > 0 && tparrafo[j] == ""; j--)
 				{
-					linew--;
+					nlineas--;
 				}
-				x = redondea_mm(x);
-				x += 8;
+				ancho = redondea_mm(ancho);
+				ancho += 8;
 				// Height is one interline step more than the line count, but never less than one
-				// line of text. With linew 2, interlin 4 and DivisionsPerZoom[4] at 10, that gives
+				// line of text. With nlineas 2, interlin 4 and DivisionsPerZoom[4] at 10, that gives
 				// 120 px.
-				y = (linew + 1) * interlin * DivisionsPerZoom[4];
-		        if (y < tsize.Height)
+				alto = (nlineas + 1) * interlin * DivisionsPerZoom[4];
+		        if (alto < tsize.Height)
 		        {
-		        	y = tsize.Height;
+		        	alto = tsize.Height;
 		        }
-				Image img = new Bitmap( x, y );
+				Image img = new Bitmap( ancho, alto );
 				Graphics g = Graphics.FromImage(img);
 				// With reversed print, the background is filled and the text is drawn white.
 				// Otherwise the background stays transparent.
@@ -419,7 +417,7 @@ namespace DALRELIO
 					g.Clear(Color.Transparent);
 				}
 				g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-				for (int j = 0; j < linew; j++)
+				for (int j = 0; j < nlineas; j++)
 				{
 					// Each line is shifted left by altura/2 and placed interlin *
 					// DivisionsPerZoom[4] below the previous one.
@@ -437,9 +435,7 @@ namespace DALRELIO
 				Bitmap tbmp = GDIPlus.CopyTo1pp(bimg);
 				string auxpath1 = autopath + "\\jds7aux.bmp";
 				using (FileStream bmpFile = File.Create(auxpath1)) tbmp.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Bmp);
-				string auxpath2;
-				auxpath2 = autopath + "\\jds7aux.pcx";
-				Grabar_PCX(auxpath1, auxpath2);
+				Grabar_PCX(auxpath1, autopath + "\\jds7aux.pcx");
 				File.Delete(auxpath1);
 				tbmp.Dispose();
 				bimg.Dispose();

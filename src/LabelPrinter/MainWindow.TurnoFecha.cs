@@ -23,8 +23,7 @@ namespace DALRELIO
 				if (clase == 0 && font == byte.MaxValue && textofijo != "")
 				{
 					PrivateFontCollection privateFontCollection = new PrivateFontCollection();
-					string fileName = NombreTTF(namefont);
-					privateFontCollection.AddFontFile(fileName);
+					privateFontCollection.AddFontFile(NombreTTF(namefont));
 					bool hasRegular = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Regular);
 					bool hasBold = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Bold);
 					bool hasItalic = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Italic);
@@ -102,8 +101,7 @@ namespace DALRELIO
 					// The one-bit bitmap goes through a temporary BMP file that is deleted once
 					// the PCX has been written.
 					using (FileStream bmpFile = File.Create(bmpPath)) templateImage.Save(bmpFile, ImageFormat.Bmp);
-					string outPcxStr = folder + "\\jds7aux.pcx";
-					MainWindow.Grabar_PCX(bmpPath, outPcxStr);
+					MainWindow.Grabar_PCX(bmpPath, folder + "\\jds7aux.pcx");
 					System.IO.File.Delete(bmpPath);
 					templateImage.Dispose();
 					graphics.Dispose();
@@ -211,11 +209,10 @@ namespace DALRELIO
 			{
 				string result = "XXXX";
 				int dayNumber = 0;
-				int lastIndex = 95;
 				// Every slot is checked and the last matching one wins, so a slot later in the
 				// list overrides an earlier one that also covers the current time. "XXXX" is shown
 				// when no slot matches.
-				for (int i = 0; i <= lastIndex; i++)
+				for (int i = 0; i <= 95; i++)
 				{
 					string dayName = DateTime.Now.DayOfWeek.ToString();
 					for (int j = 0; j < 7; j++)
@@ -263,8 +260,7 @@ namespace DALRELIO
 				else
 				{
 					privateFontCollection = new PrivateFontCollection();
-					string fileName = NombreTTF(namefont);
-					privateFontCollection.AddFontFile(fileName);
+					privateFontCollection.AddFontFile(NombreTTF(namefont));
 					bool hasRegular = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Regular);
 					bool hasBold = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Bold);
 					bool hasItalic = privateFontCollection.Families[0].IsStyleAvailable(FontStyle.Italic);
@@ -523,8 +519,7 @@ namespace DALRELIO
 				rec_shift.datos = new string[96];
 				rec_shift.inicios = new ushort[96];
 				rec_shift.finales = new ushort[96];
-				int lastIndex = 95;
-				for (int i = 0; i <= lastIndex; i++)
+				for (int i = 0; i <= 95; i++)
 				{
 					rec_shift.dias[i] = dias[i];
 					rec_shift.datos[i] = datos[i];
@@ -581,22 +576,17 @@ namespace DALRELIO
 				if (visible == 1)
 				{
 					// Positions are sent as millimetres multiplied by ten.
-					int x = startpoint.X * 10;
-					int y = startpoint.Y * 10;
-					string buffer = "T," + x + "," + y + "," + dir + ",";
-					MainWindow.Envia(buffer);
+					MainWindow.Envia("T," + startpoint.X * 10 + "," + startpoint.Y * 10 + "," + dir + ",");
 					if (font == byte.MaxValue)
 					{
 						// Custom TrueType fonts are sent as their index plus 8, which keeps them
 						// apart from the built-in font numbers.
 						int fontNumber = MainWindow.NumeroFont(namefont) + 8;
-						string buffer2 = fontNumber + "," + altura + "," + anchura + "," + Reversed + ";";
-						MainWindow.Envia(buffer2);
+						MainWindow.Envia(fontNumber + "," + altura + "," + anchura + "," + Reversed + ";");
 					}
 					else
 					{
-						string buffer3 = font.ToString() + "," + altura + "," + anchura + "," + Reversed + ";";
-						MainWindow.Envia(buffer3);
+						MainWindow.Envia(font.ToString() + "," + altura + "," + anchura + "," + Reversed + ";");
 					}
 					MainWindow.Envia("[|K," + nshift + "|]");
 					byte[] carriageReturn = new byte[1];
@@ -608,8 +598,7 @@ namespace DALRELIO
 				if (!MainWindow.shiftcodes[nshift])
 				{
 					string shiftData = "K," + nshift;
-					int lastIndex = 95;
-					for (int i = 0; i <= lastIndex; i++)
+					for (int i = 0; i <= 95; i++)
 					{
 						if (datos[i] != "")
 						{
@@ -639,8 +628,7 @@ namespace DALRELIO
 				if (font == byte.MaxValue)
 				{
 					bool found = false;
-					int lastIndex = CargaFont.maxfonts - 1;
-					for (int i = 0; i <= lastIndex; i++)
+					for (int i = 0; i < CargaFont.maxfonts; i++)
 					{
 						if (namefont == MainWindow.ttfs[i])
 						{
@@ -812,12 +800,10 @@ namespace DALRELIO
 				// 2025 gives "5"; a year below 1000 would have fewer digits and throw here.
 				string lastYearDigit = year.Substring(3, 1);
 				int dayOfWeek = (int)date.DayOfWeek;
-				CultureInfo currentCulture = CultureInfo.CurrentCulture;
 				// The week number comes from the current culture's calendar, with weeks starting
 				// on Monday and week 1 being the first week that has at least four days in the new
 				// year.
-				int week = currentCulture.Calendar.GetWeekOfYear(date, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
-				string weekText = week.ToString();
+				string weekText = CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(date, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday).ToString();
 				string dayOfYear = date.DayOfYear.ToString();
 				// Any slot in contenido holding 255 is skipped. Every filled slot after slot 0 is
 				// preceded by the separator, even when the slots before it were empty, so an empty

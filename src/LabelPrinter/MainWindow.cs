@@ -209,11 +209,7 @@ namespace DALRELIO
         /// </summary>
         public static UInt32 MakeLong(UInt16 high, UInt16 low)
         {
-            UInt32 num;
-
-            num = (UInt32)((low & 0xffff) | ((high & 0xffff) << 16));
-
-            return num;
+            return (UInt32)((low & 0xffff) | ((high & 0xffff) << 16));
         }
 
         /// <summary>
@@ -222,11 +218,7 @@ namespace DALRELIO
         /// </summary>
         public static UInt16 MakeWord(byte high, byte low)
         {
-            UInt16 w;
-
-            w = (UInt16)((low & 0xff) | ((high & 0xff) << 8));
-
-            return w;
+            return (UInt16)((low & 0xff) | ((high & 0xff) << 8));
         }
 
         public static UInt16 LoWord(UInt32 nValue)
@@ -579,10 +571,7 @@ namespace DALRELIO
 
         public static string Calcula_audit1()
         {
-            string audit;
-
-            audit = "XXXXX";
-            return (audit);
+            return "XXXXX";
         }
 
         /// <summary>
@@ -628,7 +617,6 @@ namespace DALRELIO
         public static double Xunit(UInt16 bf, UInt16 cual)
         {
             int a;
-            double f;
 
             a = 0;
             if (cual < 9)
@@ -643,8 +631,7 @@ namespace DALRELIO
                     case 3: a = 16; break;
                 }
 
-            f = a / 12.0 * 100.0;
-            return f;
+            return a / 12.0 * 100.0;
         }
         
         /// <summary>
@@ -739,9 +726,7 @@ namespace DALRELIO
 
         public static string byteArrayToString(byte[] bArray)
         {
-            string convertedString;
-            convertedString = System.Text.Encoding.UTF8.GetString(bArray);
-            return convertedString;
+            return System.Text.Encoding.UTF8.GetString(bArray);
         }
 
         /// <summary>
@@ -749,9 +734,7 @@ namespace DALRELIO
         /// </summary>
         public static string doublebyteArrayToString(byte[] bArray)
         {
-            string convertedString;
-            convertedString = System.Text.Encoding.BigEndianUnicode.GetString(bArray);
-            return convertedString;
+            return System.Text.Encoding.BigEndianUnicode.GetString(bArray);
         }
 
         /// <summary>
@@ -814,34 +797,34 @@ namespace DALRELIO
 
             int resto = s.Width - s1.Width;
 
-            int nEsp = 0; int nComa = 0;
-            int posEsp = 0, posComa = 0;
+            int nEsp = 0; int posCorte = 0;
+            int posEsp = 0, posSalto = 0;
             int cual = 0;
-            bool sigue = false;
+            bool fin = false;
 
             int total;
             int tt;
 
-            while (!sigue)
+            while (!fin)
             {
                 posEsp = totaltexto.IndexOf(" ");
-                posComa = totaltexto.IndexOf("\n");
+                posSalto = totaltexto.IndexOf("\n");
 
                 if (posEsp == -1)
                 {
                     posEsp = totaltexto.Length;
-                    sigue = true;
+                    fin = true;
                 }
 
-                if (posComa == -1)
+                if (posSalto == -1)
                 {
-                    posComa = totaltexto.Length;
+                    posSalto = totaltexto.Length;
                 }
 
-                if (posEsp <= posComa)
+                if (posEsp <= posSalto)
                     cual = posEsp + 1;
                 else
-                    cual = posComa + 1;
+                    cual = posSalto + 1;
 
                 s = TextRenderer.MeasureText(totaltexto.Substring(0, cual),
                                              drawFont);
@@ -851,12 +834,12 @@ namespace DALRELIO
 
                 if (total < tt)
                 {
-                    if (sigue)
+                    if (fin)
                     {
                         linea += totaltexto;
                     }
                     else
-                        if (posEsp <= posComa)
+                        if (posEsp <= posSalto)
                         {
                             totaltexto = totaltexto.Substring(0, cual - 1) + "☼" +
                                 totaltexto.Substring(cual);
@@ -864,8 +847,8 @@ namespace DALRELIO
                         }
                         else
                         {
-                            linea = linea + totaltexto.Substring(0, posComa) + "\n";
-                            totaltexto = totaltexto.Substring(posComa + 1);
+                            linea = linea + totaltexto.Substring(0, posSalto) + "\n";
+                            totaltexto = totaltexto.Substring(posSalto + 1);
                             nEsp = 0;
                         }
                 }
@@ -873,25 +856,25 @@ namespace DALRELIO
                 {
                     // The line overflowed. It breaks at the last accepted space, or at the current
                     // word when there is none, or earlier at a newline if one comes first.
-                    nComa = totaltexto.LastIndexOf("☼");
-                    posComa = totaltexto.IndexOf("\n");
+                    posCorte = totaltexto.LastIndexOf("☼");
+                    posSalto = totaltexto.IndexOf("\n");
 
-                    if (nComa == -1)
-                        nComa = posEsp;
+                    if (posCorte == -1)
+                        posCorte = posEsp;
 
-                    if (posComa != -1 && posComa < nComa)
+                    if (posSalto != -1 && posSalto < posCorte)
                     {
-                        linea += totaltexto.Substring(0, posComa);
-                        totaltexto = totaltexto.Substring(posComa);
+                        linea += totaltexto.Substring(0, posSalto);
+                        totaltexto = totaltexto.Substring(posSalto);
                     }
                     else
                     {
-                        linea = linea + totaltexto.Substring(0, nComa) + "\n";
-                        totaltexto = totaltexto.Substring(nComa + 1);
+                        linea = linea + totaltexto.Substring(0, posCorte) + "\n";
+                        totaltexto = totaltexto.Substring(posCorte + 1);
                     }
                     nEsp = 0;
 
-                    if (sigue)
+                    if (fin)
                         linea += totaltexto;
                 }
             }
@@ -903,22 +886,22 @@ namespace DALRELIO
             linea += "\n";
 
             nEsp = 0;
-            sigue = false;
-            while (!sigue)
+            fin = false;
+            while (!fin)
             {
-                nComa = linea.IndexOf("\n");
-                if (nComa != -1)
+                posCorte = linea.IndexOf("\n");
+                if (posCorte != -1)
                 {
-                    parrafo_obj.tparrafo[nEsp] = linea.Substring(0, nComa);
-                    linea = linea.Substring(nComa + 1);
+                    parrafo_obj.tparrafo[nEsp] = linea.Substring(0, posCorte);
+                    linea = linea.Substring(posCorte + 1);
                     // At most lmax lines are stored; any text after that is dropped. Unused slots
                     // are set to null so that drawing stops at the first empty one.
                     if (nEsp < MainWindow.lmax - 1) nEsp++;
-                    else { nEsp++; sigue = true; }
+                    else { nEsp++; fin = true; }
                 }
                 else
                 {
-                    sigue = true;
+                    fin = true;
                 }
             }
 
@@ -1098,8 +1081,6 @@ namespace DALRELIO
         public void TraduceSConexion(int cual)
         {
             string sc;
-            string sp;
-            string ssp;
             int pos;
 
             sc = marcadores[cual].sconexion;
@@ -1108,11 +1089,9 @@ namespace DALRELIO
             {
                 marcadores[cual].tipocon = 1;
                 pos = sc.IndexOf(":");
-                sp = sc.Substring(3, pos - 3);
-                marcadores[cual].ncom = byte.Parse(sp);
+                marcadores[cual].ncom = byte.Parse(sc.Substring(3, pos - 3));
                 marcadores[cual].tipocon = 1;
-                ssp = sc.Substring(pos + 1);
-                switch (ssp)
+                switch (sc.Substring(pos + 1))
                 {
                     case "9600": marcadores[cual].velocidad = 0; break;
                     case "19200": marcadores[cual].velocidad = 1; break;

@@ -20,7 +20,7 @@ namespace DALRELIO
         byte ncampos;
         string[] displayfecha;
         string[] displayhora;
-        string test;
+        string muestra;
         public static string nombreampm;
         bool editando;
         bool inicializa = true;
@@ -42,7 +42,7 @@ namespace DALRELIO
         CheckBox cBReverse;
         PictureBox pictureBox1;
         TabPage tVariable;
-        RadioButton TitleRadio;
+        RadioButton SingleLineRadio;
         RadioButton ParagraphRadio;
         ImageList imageList1;
         ListBox listBox1;
@@ -176,7 +176,7 @@ namespace DALRELIO
         ComboBox cBhseparador;
         Button button12;
         Label label3;
-        RadioButton VariableDateGenRadio;
+        RadioButton VariableGeneralDataRadio;
         TextBox tBdgen;
         Label stndgen;
         TextBox tBinterlin;
@@ -266,13 +266,13 @@ namespace DALRELIO
             tTabla.Text = rm.GetString("Tablas0");
 
 
-            TitleRadio.Text = rm.GetString("Ttit0");
+            SingleLineRadio.Text = rm.GetString("Ttit0");
             ParagraphRadio.Text = rm.GetString("Ttit1");
             VariableCharRadio.Text = rm.GetString("Ttit2");
             VariableMultipleRadio.Text = rm.GetString("OpcText3");
             VariableTrsRadio.Text = rm.GetString("OpcText4");
             VariableAuditRadio.Text = rm.GetString("OpcText6");
-            VariableDateGenRadio.Text = rm.GetString("OpcText7");
+            VariableGeneralDataRadio.Text = rm.GetString("OpcText7");
 
             stTit.Text = stTitc.Text = rm.GetString("Ttit4");
             imptit.Text = imptitc.Text = rm.GetString("Ttit5");
@@ -585,7 +585,7 @@ namespace DALRELIO
             tabControl1.TabPages.Clear();
             tabControl1.TabPages.Add(tFijo);
             tabControl1.TabPages.Add(tAspecto);
-            TitleRadio.Checked = true;
+            SingleLineRadio.Checked = true;
             ParagraphRadio.Checked = false;
             // An existing fixed text cannot be turned into a paragraph; Setup_Parrafo locks the
             // reverse case.
@@ -620,46 +620,44 @@ namespace DALRELIO
             tabControl1.TabPages.Clear();
             tabControl1.TabPages.Add(tFijo);
             tabControl1.TabPages.Add(tAspecto);
-            TitleRadio.Checked = false;
+            SingleLineRadio.Checked = false;
             ParagraphRadio.Checked = true;
-            if (editando) TitleRadio.Enabled = false;
-            int ninicial = 0;
-            // This local hides the bfinal field, so splitting the paragraph leaves the field's
-            // value of 4 unchanged.
-            int bfinal = 0;
+            if (editando) SingleLineRadio.Enabled = false;
+            int nlineas = 0;
+            int posSalto = 0;
             bool final = false;
             string aux = pobj.textofijo;
             // Sized to MainWindow.lmax, the most lines a paragraph can have; unused entries stay
             // null.
-            string[] es = new string[MainWindow.lmax];
+            string[] lineas = new string[MainWindow.lmax];
             while (!final)
             {
-                bfinal = aux.IndexOf('\n');
+                posSalto = aux.IndexOf('\n');
                 // A last line without '\n' runs to the end of the text.
-                if (bfinal < 0)
+                if (posSalto < 0)
                 {
-                    bfinal = aux.Length;
+                    posSalto = aux.Length;
                     aux += '\n';
                 }
                 
                 // The loop ends only when no newline is found at position 1 or later and fewer
                 // than two characters remain. Each pass takes the text before the first '\n' as
                 // one line, so "ab\ncd\n" gives "ab" and "cd", after which the remainder is empty.
-                if (bfinal < 1 && aux.Length < 2)
+                if (posSalto < 1 && aux.Length < 2)
                     final = true;
                 else
                 {
                     // A newline at position 0 yields an empty line here. The array holds
                     // MainWindow.lmax entries, so text with more lines than that overruns it.
-                    es[ninicial] = aux.Substring(0, bfinal);
-                    aux = aux.Substring(bfinal + 1);
+                    lineas[nlineas] = aux.Substring(0, posSalto);
+                    aux = aux.Substring(posSalto + 1);
 
-                    ninicial++;
+                    nlineas++;
                 }
             }
             // Only the lines found go into the box; the unused slots are null.
-            System.Array.Resize(ref es, ninicial);
-            tBparrafo.Lines = es;
+            System.Array.Resize(ref lineas, nlineas);
+            tBparrafo.Lines = lineas;
             tBparrafo.Focus();
             tBinterlin.Text = pobj.interlin.ToString();
             // Alignment is stored from 1, so it is shifted to the 0-based list index.
@@ -678,9 +676,9 @@ namespace DALRELIO
 
         void Prepara_DGen()
         {
-            VariableDateGenRadio.Checked = true;
-            VariableDateGenRadio.Enabled = true;
-            VariableDateGenRadio.ForeColor = Color.Red;
+            VariableGeneralDataRadio.Checked = true;
+            VariableGeneralDataRadio.Enabled = true;
+            VariableGeneralDataRadio.ForeColor = Color.Red;
             stndgen.Enabled = true;
             tBdgen.Enabled = true;
             tBdgen.Text = tobj.atri1.ToString();

@@ -106,7 +106,7 @@ namespace DALRELIO.Tests
 			Abre(-1, t =>
 			{
 				C<RadioButton>(t, "ParagraphRadio").Checked = true;
-				C<RadioButton>(t, "TitleRadio").Checked = true;
+				C<RadioButton>(t, "SingleLineRadio").Checked = true;
 			});
 			Assert.Equal(0, MainWindow.texto_obj.clase);
 		}
