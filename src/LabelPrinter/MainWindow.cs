@@ -896,8 +896,8 @@ namespace DALRELIO
                     linea = linea.Substring(posCorte + 1);
                     // At most lmax lines are stored; any text after that is dropped. Unused slots
                     // are set to null so that drawing stops at the first empty one.
-                    if (nEsp < MainWindow.lmax - 1) nEsp++;
-                    else { nEsp++; fin = true; }
+                    nEsp++;
+                    if (nEsp == MainWindow.lmax) fin = true;
                 }
                 else
                 {
